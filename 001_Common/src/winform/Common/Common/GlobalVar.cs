@@ -81,6 +81,11 @@ namespace Common
         public static ushort uVFDStatus = 0;
 
         /// <summary>
+        /// 变频器频率单位P0-22：1 为0.1Hz，其他为0.01Hz
+        /// </summary>
+        public static ushort VFD_P022_HZ = 1;
+
+        /// <summary>
         /// 是否已登录
         /// </summary>
         public static bool bLogined = false;

@@ -8,6 +8,7 @@ namespace Common
         public ushort AddrFactoryPassword;
         public ushort AddrSysTimeStartReg;
         public ushort AddrSelfLearning;
+        public ushort AddrVFDHzCoeff;
 
         public void InitAddress(int type)
         {
@@ -17,6 +18,7 @@ namespace Common
             AddrFactoryPassword = type == 0 ? (ushort)553 : (ushort)553;//0x0229 : 0x0229;
             AddrSysTimeStartReg = type == 0 ? (ushort)0 : (ushort)0;//0x0000 : 0x0000;
             AddrSelfLearning = type == 0 ? (ushort)3331 : (ushort)61733;//0x0D03 : 0xF125;
+            AddrVFDHzCoeff = 61462;//P0-22 0xF016
         }
     }
 }

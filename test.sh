@@ -1,0 +1,13 @@
+#!/bin/sh
+# Builds everything and runs the tests under Mono's xunit console runner.
+set -e
+cd "$(dirname "$0")"
+dotnet build DriverApp.slnx -v quiet -nologo
+runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+set +e
+mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none "$@" > /tmp/driverapp-tests.log 2>&1
+rc=$?
+cat /tmp/driverapp-tests.log
+awk '/Tests  Total:/ { gsub(",", ""); t += $3; e += $5; f += $7; s += $9 }
+     END { printf "%d passed, %d failed, %d skipped\n", t - e - f - s, e + f, s }' /tmp/driverapp-tests.log
+exit $rc
