@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 dotnet build DriverApp.slnx -v quiet -nologo
 runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
-mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none -noshadow "$@" > /tmp/driverapp-tests.log 2>&1
+LD_PRELOAD="$PWD/tests/bin/Debug/net48/ptyshim.so" mono "$runner" tests/bin/Debug/net48/Tests.dll -parallel none -noshadow "$@" > /tmp/driverapp-tests.log 2>&1
 rc=$?
 cat /tmp/driverapp-tests.log
 awk '/Tests  Total:/ { gsub(",", ""); t += $3; e += $5; f += $7; s += $9 }

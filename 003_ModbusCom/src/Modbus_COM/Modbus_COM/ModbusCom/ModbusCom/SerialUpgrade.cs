@@ -12,6 +12,7 @@ namespace ModbusCom
         byte cmdSend = 0;
         object lockData = new object();
         SerialPort _serialPort;
+        System.Threading.Thread pollThread;
 
         public static SerialUpgrade Instance
         {
@@ -56,6 +57,12 @@ namespace ModbusCom
                 _serialPort.Parity = Common.GlobalVar.upgradeParity;
 
                 _serialPort.Open();
+                if (pollThread == null && Type.GetType("Mono.Runtime") != null)
+                {
+                    //Mono不触发DataReceived事件，改为轮询接收
+                    pollThread = new System.Threading.Thread(() => { while (true) { try { if (!bClosing && _serialPort.IsOpen && _serialPort.BytesToRead > 0) SerialPortReceive(_serialPort, null); } catch { } System.Threading.Thread.Sleep(5); } }) { IsBackground = true };
+                    pollThread.Start();
+                }
                 if(Common.GlobalVar.typeLanguage == 0)
                 {
                     Common.MyLog.WriteToLogList("BoodLoad程序串口打开成功");
