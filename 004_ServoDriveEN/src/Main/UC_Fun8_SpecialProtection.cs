@@ -3,12 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 using ModbusCom;
-using Model;
-using System.Data.SqlClient;
-using NPOI.HSSF.UserModel;
-using NPOI.XSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.SS.Util;
 using System.Data;
 
 namespace ServoDriveEN

@@ -1,5 +1,4 @@
 using Common;
-using MenuStripApp;
 using Model;
 using ModbusCom;
 using System;

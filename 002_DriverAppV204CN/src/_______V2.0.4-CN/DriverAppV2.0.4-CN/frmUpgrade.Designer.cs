@@ -36,7 +36,7 @@ namespace ServoDrive
             this.components = new System.ComponentModel.Container();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.ucledTime1 = new ServoDrive.UserControls.UCLEDTime();
+            this.ucledTime1 = new UserControls.UCLEDTime();
             this.btnClearInfo = new CCWin.SkinControl.SkinButton();
             this.skinProgress = new CCWin.SkinControl.SkinProgressIndicator();
             this.btnStopLoad = new CCWin.SkinControl.SkinButton();

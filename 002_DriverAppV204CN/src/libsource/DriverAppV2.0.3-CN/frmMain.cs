@@ -11,6 +11,7 @@ using CCWin;
 using Common;
 using ModbusCom;
 using Model;
+using ServoDriveEN;
 
 namespace ServoDrive
 {

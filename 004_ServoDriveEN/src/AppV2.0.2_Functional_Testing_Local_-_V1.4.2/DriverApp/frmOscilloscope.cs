@@ -1,4 +1,3 @@
-using CSkin;
 using Model;
 using Common;
 using ModbusCom;

@@ -154,7 +154,7 @@ namespace ServoDriveEN
                         else //2003版本
                             workbook = new HSSFWorkbook();
                         ICellStyle cstyle = workbook.CreateCellStyle();
-                        cstyle.Alignment = HorizontalAlignment.Center;  //单元格居中（左右）
+                        cstyle.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;  //单元格居中（左右）
                         System.IO.FileStream testFile = null;
                         IRow row;
                         ISheet realdataTableSheet = workbook.CreateSheet("ScopeData");

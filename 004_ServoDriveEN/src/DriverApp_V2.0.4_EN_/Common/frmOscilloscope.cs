@@ -6,7 +6,6 @@ using System.Linq;
 using System.Numerics;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Communication;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace ServoDriveEN

@@ -44,7 +44,7 @@ namespace ServoDrive
             int pecent = resetTimes * 5;
             if (pecent > 50)
             {
-                byte outByte = Common.BitAnysis.GetByteBit((byte)(Common.GlobalVar.uDeviceStatus & 0xff), 3);
+                byte outByte = (byte)Common.BitAnysis.GetByteBit((byte)(Common.GlobalVar.uDeviceStatus & 0xff), 3);
                 if (outByte == 1)
                 {
                     if (pecent >= 100)

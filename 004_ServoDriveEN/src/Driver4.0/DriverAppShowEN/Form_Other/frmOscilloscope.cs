@@ -5,48 +5,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 namespace ServoDriveEN
 {
-    public class frmOscilloscope : Form
+    public partial class frmOscilloscope : Form
     {
-        private bool bZoomFlag;
-        private int CHMODE;
-        private long countContData;
-        private bool bDisCoordinate;
-        private StripLine sCoordinateLineX;
-        private bool bDisCursor;
-        private StripLine sCursorLineX_A;
-        private StripLine sCursorLineX_B;
-        private StripLine sCursorLineY1_A;
-        private StripLine sCursorLineY1_B;
-        private StripLine sCursorLineY2_A;
-        private StripLine sCursorLineY2_B;
-        private double dFixDisBAX;
-        private double dFixDisBAY1;
-        private double dFixDisBAY2;
-        private int typeCursor;
-        private double dCursorValueX_A;
-        private double dCursorValueX_B;
-        private double dCursorValueY1_A;
-        private double dCursorValueY1_B;
-        private double dCursorValueY2_A;
-        private double dCursorValueY2_B;
-        private bool bFixCursor;
-        private bool bMouseDroppingA;
-        private bool bMouseDroppingB;
-        private ComboBox cmbViewCh4;
-        private ComboBox cmbViewCh3;
-        private ComboBox cmbViewCh2;
-        private ComboBox cmbViewCh1;
-        private Chart MyChart;
-        private Label lblDisXY;
-        private CCWin.SkinControl.SkinButton btnDisDisCursor;
-        private CCWin.SkinControl.SkinButton btnZoomIn;
-        private CCWin.SkinControl.SkinButton btnZoomOut;
-        private bool bDisplay1;
-        private bool bDisplay2;
-        private bool bDisplay3;
-        private bool bDisplay4;
-        private List<ushort> dataQueue1;
-        private double xCogTime;
         private void DrawCursorStripLine(int type, bool bFlagA, double dValue)
         {
             try

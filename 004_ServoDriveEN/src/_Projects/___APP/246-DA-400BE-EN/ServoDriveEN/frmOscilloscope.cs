@@ -518,7 +518,7 @@ namespace ServoDriveEN
         {
             UInt16 _uH3209 = 16000;
 
-            var results = ModbusCtrl.Instance.ReadDatasRegisters(func: 3, startAddress: 0x3209, length: 1);
+            var results = ModbusCtrl.Instance.ReadDatasRegisters(3, 0x3209, 1);
             if (results != null)
             {
                 _uH3209 = results[0];
