@@ -46,6 +46,7 @@ namespace ServoDrive
             this.tsmSoftReset = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.tsmItemAdmin = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmItemSysTime = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuJS = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripOpenOsci = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuFZGN = new System.Windows.Forms.ToolStripMenuItem();
@@ -208,7 +209,8 @@ namespace ServoDrive
             this.tsmParameterReset,
             this.tsmSoftReset,
             this.toolStripSeparator4,
-            this.tsmItemAdmin});
+            this.tsmItemAdmin,
+            this.tsmItemSysTime});
             this.toolStripMenuSetting.Name = "toolStripMenuSetting";
             this.toolStripMenuSetting.Size = new System.Drawing.Size(67, 24);
             this.toolStripMenuSetting.Text = "设置(&S)";
@@ -241,6 +243,13 @@ namespace ServoDrive
             this.tsmItemAdmin.Size = new System.Drawing.Size(197, 24);
             this.tsmItemAdmin.Text = "管理员登录";
             this.tsmItemAdmin.Click += new System.EventHandler(this.tsmItemAdmin_Click);
+            // 
+            // tsmItemSysTime
+            // 
+            this.tsmItemSysTime.Name = "tsmItemSysTime";
+            this.tsmItemSysTime.Size = new System.Drawing.Size(197, 24);
+            this.tsmItemSysTime.Text = "系统时间";
+            this.tsmItemSysTime.Click += new System.EventHandler(this.tsmItemSysTime_Click);
             // 
             // toolStripMenuJS
             // 
@@ -880,6 +889,7 @@ namespace ServoDrive
         private System.Windows.Forms.ToolStripMenuItem tsmParameterReset;
         private System.Windows.Forms.ToolStripMenuItem tsmSoftReset;
         private System.Windows.Forms.ToolStripMenuItem tsmItemAdmin;
+        private System.Windows.Forms.ToolStripMenuItem tsmItemSysTime;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem tsmiFanPumpSetting;
         private System.Windows.Forms.ToolStripMenuItem tsmiPvWaterSetting;
