@@ -74,6 +74,7 @@ namespace CCWin.SkinControl
         public SkinProgressIndicator()
         {
             DoubleBuffered = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             timer.Tick += (s, e) => { angle = (angle + 30) % 360; Invalidate(); };
         }
 

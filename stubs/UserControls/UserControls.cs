@@ -58,7 +58,7 @@ namespace UserControls
     {
         private DateTime value = DateTime.Now;
 
-        public UCLEDTime() { DoubleBuffered = true; }
+        public UCLEDTime() { DoubleBuffered = true; SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
 
         public int LineWidth { get; set; } = 2;
 
@@ -83,7 +83,7 @@ namespace UserControls
     {
         private decimal value, minValue, maxValue = 100;
 
-        public UCMeter() { DoubleBuffered = true; }
+        public UCMeter() { DoubleBuffered = true; SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
 
         public Color BoundaryLineColor { get; set; } = Color.Teal;
         public Color ExternalRoundColor { get; set; } = Color.Teal;
