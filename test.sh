@@ -2,6 +2,7 @@
 # Builds everything and runs the tests under Mono's xunit console runner.
 set -e
 cd "$(dirname "$0")"
+[ -n "$DISPLAY" ] || exec xvfb-run -a -s "-screen 0 1920x1200x24" "$0" "$@"  # the forms need a display
 dotnet build DriverApp.slnx -v quiet -nologo
 runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: *//')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e

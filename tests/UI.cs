@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the program's forms in a test: calls their handlers, pumps the message loop, and answers the
+    /// message boxes they show (closing each and keeping its text).
+    /// </summary>
+    public static class UI
+    {
+        public static readonly List<string> Messages = new List<string>();
+        private static System.Windows.Forms.Timer closer;
+
+        public static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Calls a handler of the form (name, as the designer wires it) with empty event arguments.</summary>
+        public static object Call(object form, string method, params object[] args)
+        {
+            MethodInfo m = form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (args.Length == 0 && m.GetParameters().Length == 2)
+            {
+                args = new object[] { form, EventArgs.Empty };
+            }
+            WatchMessageBoxes();
+            try
+            {
+                return m.Invoke(form, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>Pumps the message loop until the condition holds or the time runs out.</summary>
+        public static bool Until(Func<bool> condition, int milliseconds = 10000)
+        {
+            WatchMessageBoxes();
+            DateTime end = DateTime.UtcNow.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > end) return false;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        private static void WatchMessageBoxes()
+        {
+            if (closer != null) return;
+            closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (f.GetType().Name != "MessageBoxForm") continue;
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    lock (Messages) Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    f.DialogResult = DialogResult.OK;
+                    f.Close();
+                }
+            };
+            closer.Start();
+        }
+
+        private static IEnumerable<Form> EnumerateForms()
+        {
+            foreach (Form f in Application.OpenForms) yield return f;
+        }
+
+        /// <summary>The message boxes shown since the last call.</summary>
+        public static string TakeMessages()
+        {
+            lock (Messages)
+            {
+                string all = string.Join(" | ", Messages);
+                Messages.Clear();
+                return all;
+            }
+        }
+    }
+}
