@@ -17,13 +17,22 @@ namespace Tests
 
         public static T Get<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
         }
 
         /// <summary>Calls a handler of the form (name, as the designer wires it) with empty event arguments.</summary>
         public static object Call(object form, string method, params object[] args)
         {
-            MethodInfo m = form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            MethodInfo m = null;
+            for (Type t = form.GetType(); m == null && t != null; t = t.BaseType)
+            {
+                m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            }
             if (args.Length == 0 && m.GetParameters().Length == 2)
             {
                 args = new object[] { form, EventArgs.Empty };

@@ -1,0 +1,186 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Common;
+using ServoDrive;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The jobs, through the program's own forms against the drive stand-in.</summary>
+    public class ProgramTests
+    {
+        private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+
+        private static void Connected(bool vfd)
+        {
+            GlobalVar.bDeviceConnect = true;
+            GlobalVar.iOsciStatus = 0;
+            GlobalVar.bDebugMonitor = GlobalVar.bUpgrade = GlobalVar.bParamStatus = GlobalVar.bSoftOrParamReset = GlobalVar.bVFDKZMB = false;
+            GlobalVar.ErrorNo = 0;
+            GlobalVar.uDeviceStatus = 1;
+            GlobalVar.VFD_P022_HZ = 2;
+            UI.TakeMessages();
+        }
+
+        [Fact]
+        public void SelectDevice_LoadsTheShippedDataFile_AndTheMainWindowOpens()
+        {
+            using (frmSelectDevice frm = new frmSelectDevice())
+            {
+                Assert.True((bool)UI.Call(frm, "LoadDeviceData", Dir + "DATA\\VFD\\CN\\VF-A204.dat"));
+                Assert.Contains(GlobalVar.ListAllOlGroups, g => g.GroupNo == "AB");
+                Assert.Equal(0xF016, GlobalVar.ListAllOlParameters.Single(p => p.PId == "P0-22").Address);
+                Assert.Contains(GlobalVar.ListAllOlSelects, s => s.PId == "P0-02" && s.SValue == "2");
+                Assert.Equal(6, GlobalVar.ListAllScopeChannel.Count);
+                Assert.Contains(GlobalVar.ListErrorCode, c => c.iErrorCode == 9);
+                Assert.False((bool)UI.Call(frm, "LoadDeviceData", Dir + "DATA\\VFD\\CN\\none.dat"));
+            }
+            using (frmMain main = new frmMain())
+            {
+                Assert.Equal("frmMain", main.Name);
+            }
+        }
+
+        [Fact]
+        public void ConnectDialog_OpensThePort_OrRefusesABadOne()
+        {
+            using (DriveLink link = new DriveLink(false))
+            using (CommunicationSetting frm = new CommunicationSetting())
+            {
+                frm.Show();
+                UI.Get<ComboBox>(frm, "cmbCom").Text = "/dev/no-such-port";
+                UI.Call(frm, "btnOK_Click");
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                Assert.Contains("打开失败", UI.TakeMessages());
+                UI.Get<ComboBox>(frm, "cmbCom").Text = link.Port;
+                UI.Call(frm, "btnOK_Click");
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.NotNull(ModbusCom.ModbusCtrl.Instance.ReadDatasRegisters(0x0100, 1));
+            }
+        }
+
+        [Fact]
+        public void StatusBar_ShowsTheServoStatus()
+        {
+            using (DriveLink link = new DriveLink(false))
+            using (frmMain main = new frmMain())
+            {
+                Connected(false);
+                main.Show();
+                ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0x4604, 250);
+                ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0x0D0B, 0x11);
+                UI.Call(main, "GetMonitorData");
+                ToolStripStatusLabel status = UI.Get<ToolStripStatusLabel>(main, "toolStripStatusLblStatus");
+                Assert.True(UI.Until(() => status.Text.Contains("250")), status.Text);
+                Assert.Contains("311.0", status.Text);
+            }
+        }
+
+        [Fact]
+        public void VfdSoftReset_ReachesTheDrive()
+        {
+            using (DriveLink link = new DriveLink(true))
+            using (frmVFDSoftReset frm = new frmVFDSoftReset())
+            {
+                Connected(true);
+                ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0xF011, 999);
+                frm.Show();
+                UI.Call(frm, "btnStartReset_Click");
+                Assert.Equal(200, link.Drive[0xF011]);                  // the drive restored its defaults
+                Assert.True(UI.Until(() => UI.Messages.Count > 0, 20000));
+                Assert.Contains("软件复位成功", UI.TakeMessages());
+            }
+        }
+
+        [Fact]
+        public void SystemTime_SetsAndReadsTheDriveClock()
+        {
+            using (DriveLink link = new DriveLink(false))
+            using (frmSysTime frm = new frmSysTime())
+            {
+                Connected(false);
+                frm.Show();
+                UI.Get<DateTimePicker>(frm, "dtpTime").Value = new DateTime(2030, 5, 6, 7, 8, 9);
+                UI.Call(frm, "btnSet_Click");
+                Assert.Equal(2030, link.Drive[0]);
+                Assert.Equal(5, link.Drive[1]);
+                Assert.StartsWith("2030-05-06 07:08", UI.Get<Label>(frm, "lblDeviceTime").Text);
+            }
+        }
+
+        [Fact]
+        public void Jog_MovesTheDrive()
+        {
+            using (DriveLink link = new DriveLink(false))
+            using (ServoDriveEN.frmJog frm = new ServoDriveEN.frmJog())
+            {
+                Connected(false);
+                frm.Show();
+                UI.Until(() => link.Drive[0x0D0B] == 0x80, 3000);
+                UI.Call(frm, "rbServoJogOn_Click");
+                UI.Get<TextBox>(frm, "txtSpeed").Text = "300";
+                UI.Call(frm, "btnLeft_MouseDown", frm, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UI.Until(() => ModbusCom.ModbusCtrl.Instance.GetDeviceStatusData()?[1] == 300, 5000));
+                UI.Call(frm, "btnLeft_MouseUp", frm, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.True(UI.Until(() => ModbusCom.ModbusCtrl.Instance.GetDeviceStatusData()?[1] == 0, 5000));
+            }
+        }
+
+        [Fact]
+        public void ControlPanel_RunsAndStopsTheVfd()
+        {
+            using (DriveLink link = new DriveLink(true))
+            {
+                Connected(true);
+                using (frmKZMB frm = new frmKZMB())
+                {
+                    frm.Show();
+                    UI.Call(frm, "btnTurnFwd_Click");
+                    Assert.True(UI.Until(() => ModbusCom.ModbusCtrl.Instance.GetVFDDeviceStatusData()?[1] == 1, 5000));
+                    UI.Call(frm, "btnStopDec_Click");
+                    Assert.True(UI.Until(() => ModbusCom.ModbusCtrl.Instance.GetVFDDeviceStatusData()?[1] == 3, 5000));
+                }
+            }
+        }
+
+        [Fact]
+        public void AngleInitialisation_CompletesOnTheServo()
+        {
+            using (DriveLink link = new DriveLink(false))
+            using (frmSelfLearning frm = new frmSelfLearning())
+            {
+                Connected(false);
+                frm.Show();
+                UI.Call(frm, "btnStartSelfLearn_Click");
+                Assert.Equal(1, link.Drive[0x0D03]);
+                Assert.True(UI.Until(() => UI.Messages.Count > 0, 15000));
+                Assert.Contains("电角度初始化成功", UI.TakeMessages());
+            }
+        }
+
+        [Fact]
+        public void PvWater_ReadsTheDrivesValues()
+        {
+            using (DriveLink link = new DriveLink(true, 9))
+            using (ServoDriveEN.frmPvWaterDebug frm = new ServoDriveEN.frmPvWaterDebug())
+            {
+                Connected(true);
+                frm.Show();
+                UI.Call(frm, "btnGetDataA300_5_Click");
+                Assert.Equal("540.0", UI.Get<TextBox>(frm, "txtDataA300").Text);
+                Assert.Equal("250.0", UI.Get<TextBox>(frm, "txtDataA303").Text);
+            }
+        }
+
+        [Fact]
+        public void About_ShowsTheProgram()
+        {
+            using (frmAbout frm = new frmAbout())
+            {
+                Assert.Equal(GlobalVar.strSoftwareName, UI.Get<Label>(frm, "lblName").Text);
+            }
+        }
+    }
+}
