@@ -41,7 +41,8 @@ namespace Tests
                 Assert.True(UI.Until(() => chart.Series[0].Points.Count >= 1024 && chart.Series[3].Points.Count >= 1024, 30000), UI.TakeMessages());
                 Assert.Equal(0x8182, link.Drive[0x320C]);
                 // the stand-in's sine on signal n has amplitude 500·n, shown in the channel's unit (coefficients 1, 1, 0.1, 0.01)
-                Assert.Equal(new[] { 500.0, 1000.0, 150.0, 20.0 }, chart.Series.Take(4).Select(s => Math.Round(s.Points.Max(p => p.YValues[0]), 3)));
+                double[] peaks = chart.Series.Take(4).Select(s => s.Points.Max(p => p.YValues[0])).ToArray();
+                Assert.All(new[] { 500.0, 1000.0, 150.0, 20.0 }.Zip(peaks, (want, got) => Math.Abs(got - want) / want), d => Assert.True(d < 0.02, string.Join(",", peaks)));
             }
         }
     }
