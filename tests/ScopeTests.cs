@@ -13,6 +13,14 @@ namespace Tests
     {
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
 
+        /// <summary>Closes the scope at the end of a test, as the user does (it lets go of the cursor events then).</summary>
+        private sealed class Closing : IDisposable
+        {
+            private readonly Form form;
+            public Closing(Form form) { this.form = form; }
+            public void Dispose() { form.Close(); }
+        }
+
         private static frmOscilloscope OpenScope()
         {
             using (frmSelectDevice select = new frmSelectDevice())
@@ -35,6 +43,7 @@ namespace Tests
         {
             using (DriveLink link = new DriveLink(false))
             using (frmOscilloscope frm = OpenScope())
+            using (new Closing(frm))
             {
                 Chart chart = UI.Get<Chart>(frm, "MyChart");
                 UI.Call(frm, "btnStartTrigger_Click");
@@ -43,6 +52,78 @@ namespace Tests
                 // the stand-in's sine on signal n has amplitude 500·n, shown in the channel's unit (coefficients 1, 1, 0.1, 0.01)
                 double[] peaks = chart.Series.Take(4).Select(s => s.Points.Max(p => p.YValues[0])).ToArray();
                 Assert.All(new[] { 500.0, 1000.0, 150.0, 20.0 }.Zip(peaks, (want, got) => Math.Abs(got - want) / want), d => Assert.True(d < 0.02, string.Join(",", peaks)));
+            }
+        }
+
+        [Fact]
+        public void SavedCapture_OpensAgainFromItsExcelFile()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "scope-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (DriveLink link = new DriveLink(false))
+            using (frmOscilloscope frm = OpenScope())
+            using (new Closing(frm))
+            {
+                Chart chart = UI.Get<Chart>(frm, "MyChart");
+                UI.Call(frm, "btnStartTrigger_Click");
+                Assert.True(UI.Until(() => chart.Series[1].Points.Count >= 1024, 30000));
+                double[] before = chart.Series[1].Points.Select(p => p.YValues[0]).ToArray();
+                UI.FileAnswer = file;
+                UI.Call(frm, "btnSaveFile_Click");
+                Assert.True(UI.Until(() => System.IO.File.Exists(file)), UI.TakeMessages());
+                foreach (Series s in chart.Series) s.Points.Clear();
+                UI.Call(frm, "btnOpenFile_Click");
+                Assert.True(UI.Until(() => chart.Series[1].Points.Count == before.Length), UI.TakeMessages());
+                Assert.Equal(before, chart.Series[1].Points.Select(p => p.YValues[0]).ToArray());
+            }
+        }
+
+        [Fact]
+        public void Cursors_ShowTheirValuesInTheCursorWindow()
+        {
+            using (DriveLink link = new DriveLink(false))
+            using (frmOscilloscope frm = OpenScope())
+            using (new Closing(frm))
+            {
+                Chart chart = UI.Get<Chart>(frm, "MyChart");
+                UI.Call(frm, "btnStartTrigger_Click");
+                Assert.True(UI.Until(() => chart.Series[0].Points.Count >= 1024, 30000));
+                UI.Call(frm, "btnDisDisCursor_Click");
+                Form cursor = Application.OpenForms["frmCursor"];
+                Assert.NotNull(cursor);
+                Label a = UI.Get<Label>(cursor, "lblA"), b = UI.Get<Label>(cursor, "lblB");
+                double min = chart.ChartAreas[0].AxisX.Minimum, max = chart.ChartAreas[0].AxisX.Maximum;
+                Assert.True(UI.Until(() => a.Text != "--"));
+                Assert.Equal(min + (max - min) * 0.25, double.Parse(a.Text), 2);
+                Assert.Equal(min + (max - min) * 0.75, double.Parse(b.Text), 2);
+                UI.Call(cursor, "rbAxis_Click", UI.Get<RadioButton>(cursor, "rbY1"), EventArgs.Empty);
+                Assert.True(UI.Until(() => UI.Get<RadioButton>(cursor, "rbY1").Checked));
+                Assert.Equal(chart.ChartAreas[0].AxisY.Minimum + (chart.ChartAreas[0].AxisY.Maximum - chart.ChartAreas[0].AxisY.Minimum) * 0.25, double.Parse(a.Text), 2);
+                cursor.Close();
+            }
+        }
+
+        [Fact]
+        public void TriggerSettings_ReachTheDrive_AndAValueOutOfRangeIsRefused()
+        {
+            using (DriveLink link = new DriveLink(false))
+            using (frmOscilloscope frm = OpenScope())
+            using (frmTriggerSet set = new frmTriggerSet(new System.Collections.Generic.List<TrigerObj> { new TrigerObj { iNo = 2, sName = "speed", fCoef = 0.1, iMin = -3000, iMax = 3000, bSign = true } }))
+            {
+                set.Show();
+                UI.Get<ComboBox>(set, "cmbObject").SelectedIndex = 1;
+                UI.Get<ComboBox>(set, "cmbCondition").SelectedIndex = 1;
+                UI.Get<TextBox>(set, "txtValue").Text = "400";
+                UI.Call(set, "btnOK_Click");
+                Assert.True(UI.Until(() => UI.Messages.Count > 0, 3000));
+                Assert.Contains("trigger value", UI.TakeMessages());
+                UI.Get<TextBox>(set, "txtValue").Text = "-25.5";
+                UI.Call(set, "btnOK_Click");
+                Assert.Equal(DialogResult.OK, set.DialogResult);
+                Chart chart = UI.Get<Chart>(frm, "MyChart");
+                UI.Call(frm, "btnStartTrigger_Click");
+                Assert.True(UI.Until(() => chart.Series[0].Points.Count >= 1024, 30000));
+                Assert.Equal(0x0201, link.Drive[0x320E]);
+                Assert.Equal(-255, (short)link.Drive[0x320F]);
             }
         }
     }

@@ -13,6 +13,9 @@ namespace Tests
     public static class UI
     {
         public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>The file name a file dialog is answered with.</summary>
+        public static string FileAnswer;
         private static System.Windows.Forms.Timer closer;
 
         public static T Get<T>(object form, string name)
@@ -70,6 +73,13 @@ namespace Tests
             {
                 foreach (Form f in new List<Form>(EnumerateForms()))
                 {
+                    FileDialog dialog = f.GetType().Name == "DialogForm" ? Field(f, "owner") as FileDialog : null;
+                    if (dialog != null)
+                    {
+                        ((ComboBox)Field(dialog, "fileNameComboBox")).Text = FileAnswer;
+                        ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                        continue;
+                    }
                     if (f.GetType().Name != "MessageBoxForm") continue;
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     lock (Messages) Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
@@ -78,6 +88,16 @@ namespace Tests
                 }
             };
             closer.Start();
+        }
+
+        private static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(o);
+            }
+            return null;
         }
 
         private static IEnumerable<Form> EnumerateForms()
