@@ -182,5 +182,55 @@ namespace Tests
                 Assert.Equal(GlobalVar.strSoftwareName, UI.Get<Label>(frm, "lblName").Text);
             }
         }
+
+        [Fact]
+        public void Upgrade_SendsTheWholeBinToTheDrive()
+        {
+            byte[] image = Enumerable.Range(0, 2000).Select(i => (byte)(i * 7)).ToArray();
+            byte[] info = { 0x02, 0x01, 0x00, 0x00, 0x04, 0x02, 0xCC, 0x00, 0x01, 0x01, 0x02, 0x03, 0x30, 0x4B, 0x54, 0x41 };
+            Array.Copy(info, 0, image, 1024, 16);
+            string file = Path.Combine(Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(file, image);
+            using (DriveLink link = new DriveLink(false))
+            using (frmUpgrade frm = new frmUpgrade())
+            {
+                Connected(false);
+                frm.Show();
+                UI.FileAnswer = file;
+                UI.Call(frm, "btnSelectFile_Click");
+                UI.Call(frm, "btnStartLoadBinData_Click");
+                ListBox log = UI.Get<ListBox>(frm, "listBoxUpgrade");
+                Assert.True(UI.Until(() => log.Items.Cast<object>().Any(i => i.ToString().Contains("程序升级成功")), 60000), string.Join("/", log.Items.Cast<object>()));
+                Assert.Equal(image, link.Drive.Image);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void ParameterEdit_ReadsAndWritesAParameter()
+        {
+            using (frmSelectDevice select = new frmSelectDevice())
+            {
+                Assert.True((bool)UI.Call(select, "LoadDeviceData", Dir + "DATA\\SERVO\\CN\\SV-A204.dat"));
+            }
+            GlobalVar.DeviceName = "SV-A204";
+            using (DriveLink link = new DriveLink(false))
+            using (frmParametersEdit frm = new frmParametersEdit())
+            {
+                Connected(false);
+                frm.Show();
+                UI.Get<TreeView>(frm, "treeView1").Focus();              // as the user's click on the group does
+                UI.Call(frm, "LoadGroupParamsData", "P04组 速度控制参数");
+                DataGridView grid = UI.Get<DataGridView>(frm, "dgvSysParam");
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PId"].Value.ToString() == "P04-20").Index;
+                ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0x0414, 320);
+                UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditRead"].Index, row));
+                Assert.True(UI.Until(() => "320".Equals(grid.Rows[row].Cells["CurValue"].Value?.ToString())), UI.TakeMessages());
+                grid.Rows[row].Cells["CurValue"].Value = "450";
+                UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditWrite"].Index, row));
+                Assert.True(UI.Until(() => link.Drive[0x0414] == 450), UI.TakeMessages());
+                frm.Close();
+            }
+        }
     }
 }
