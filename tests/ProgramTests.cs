@@ -232,5 +232,46 @@ namespace Tests
                 frm.Close();
             }
         }
+
+        [Fact]
+        public void MotorParameters_ImportedFromAFile_AreWrittenToTheDrive()
+        {
+            using (frmSelectDevice select = new frmSelectDevice())
+            {
+                Assert.True((bool)UI.Call(select, "LoadDeviceData", Dir + "DATA\\SERVO\\CN\\SV-A204.dat"));
+            }
+            string file = Path.Combine(Path.GetTempPath(), "motor-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(file, new[] { "P0250 MotorRatedCurrent 3.25" });
+            using (DriveLink link = new DriveLink(false))
+            using (ServoDriveEN.frmMotorParameters frm = new ServoDriveEN.frmMotorParameters())
+            {
+                Connected(false);
+                frm.Show();
+                UI.FileAnswer = file;
+                UI.Call(frm, "btnOpenTxtFile_Click");
+                DataGridView grid = UI.Get<DataGridView>(frm, "dgvSysParam");
+                Assert.True(UI.Until(() => grid.Rows.Count == 1), UI.TakeMessages());
+                grid.Rows[0].Cells["Select"].Value = true;
+                UI.Call(frm, "btnWriteParameters_Click");
+                Assert.True(UI.Until(() => link.Drive[0x0232] == 325), UI.TakeMessages() + link.Drive[0x0232]);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void VfdParameterReset_RestoresTheDefaults()
+        {
+            using (DriveLink link = new DriveLink(true))
+            using (frmVFDParamReset frm = new frmVFDParamReset())
+            {
+                Connected(true);
+                ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0xF008, 1234);
+                frm.Show();
+                UI.Call(frm, "btnStartReset_Click");
+                Assert.Equal(5000, link.Drive[0xF008]);
+                Assert.True(UI.Until(() => UI.Messages.Count > 0, 20000));
+                Assert.Contains("参数复位成功", UI.TakeMessages());
+            }
+        }
     }
 }
