@@ -126,5 +126,33 @@ namespace Tests
                 Assert.Equal(-255, (short)link.Drive[0x320F]);
             }
         }
+
+        [Fact]
+        public void Capture_ZoomsByASelection_AndShowsItsSpectrum()
+        {
+            using (DriveLink link = new DriveLink(false))
+            using (frmOscilloscope frm = OpenScope())
+            using (new Closing(frm))
+            {
+                Chart chart = UI.Get<Chart>(frm, "MyChart");
+                UI.Call(frm, "btnStartTrigger_Click");
+                Assert.True(UI.Until(() => chart.Series[0].Points.Count >= 1024, 30000));
+                UI.Call(frm, "btnZoomIn_Click");
+                UI.Call(chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 200, 100, 0));
+                UI.Call(chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 400, 200, 0));
+                Axis x = chart.ChartAreas[0].AxisX;
+                Assert.True(x.ScaleView.IsZoomed);
+                Assert.True(x.ScaleView.ViewMaximum - x.ScaleView.ViewMinimum < (x.Maximum - x.Minimum) / 2);
+                Assert.True(chart.ChartAreas[0].AxisY2.ScaleView.IsZoomed);
+                UI.Call(frm, "btnZoomIn_Click");
+                Assert.False(x.ScaleView.IsZoomed);
+
+                UI.Call(frm, "btnScopeFFT_Click");
+                // the waveform swings below zero; its spectrum's magnitudes do not, and channel 2's sine peaks at one bin, not at 0
+                Assert.True(UI.Until(() => chart.Series[1].Points.Count == 1024 && chart.Series[1].Points.All(p => p.YValues[0] >= 0)));
+                int peak = chart.Series[1].Points.Select((p, i) => new { p, i }).OrderByDescending(t => t.p.YValues[0]).First().i;
+                Assert.True(peak > 0);
+            }
+        }
     }
 }

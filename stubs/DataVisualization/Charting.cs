@@ -476,6 +476,31 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Color BorderlineColor { get; set; }
         public ChartDashStyle BorderlineDashStyle { get; set; }
 
+        private Point? selectFrom;
+
+        /// <summary>A drag with the left button zooms the axes whose cursor allows user selection (before the MouseUp event, as the scope expects).</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && ChartAreas.Count > 0 && (ChartAreas[0].CursorX.IsUserSelectionEnabled || ChartAreas[0].CursorY.IsUserSelectionEnabled))
+            {
+                selectFrom = e.Location;
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (selectFrom.HasValue && ChartAreas.Count > 0)
+            {
+                ChartArea a = ChartAreas[0];
+                Point p = selectFrom.Value;
+                selectFrom = null;
+                if (a.CursorX.IsUserSelectionEnabled && Math.Abs(e.X - p.X) > 3) a.AxisX.ScaleView.Zoom(a.AxisX.PixelPositionToValue(p.X), a.AxisX.PixelPositionToValue(e.X));
+                if (a.CursorY.IsUserSelectionEnabled && Math.Abs(e.Y - p.Y) > 3) a.AxisY.ScaleView.Zoom(a.AxisY.PixelPositionToValue(p.Y), a.AxisY.PixelPositionToValue(e.Y));
+            }
+            base.OnMouseUp(e);
+        }
+
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }
 
