@@ -180,6 +180,7 @@ namespace Tests
             using (frmAbout frm = new frmAbout())
             {
                 Assert.Equal(GlobalVar.strSoftwareName, UI.Get<Label>(frm, "lblName").Text);
+                Assert.Equal("版本：2.0.2", UI.Get<Label>(frm, "lblVersion").Text);
             }
         }
 
