@@ -75,6 +75,8 @@ namespace Tests
                 ToolStripStatusLabel status = UI.Get<ToolStripStatusLabel>(main, "toolStripStatusLblStatus");
                 Assert.True(UI.Until(() => status.Text.Contains("250")), status.Text);
                 Assert.Contains("311.0", status.Text);
+                UI.Call(main, "SetComButtonStatus", true);                  // connected: the servo's motor-parameter menu opens up
+                Assert.True(UI.Until(() => UI.Get<ToolStripMenuItem>(main, "toolStripMenuMotorParameters").Enabled));
             }
         }
 

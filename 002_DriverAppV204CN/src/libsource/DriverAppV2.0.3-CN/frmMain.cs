@@ -293,6 +293,7 @@ namespace ServoDrive
 
                 if (GlobalVar.DeviceType == 0)
                 {//管理员登录
+                    toolStripMenuMotorParameters.Enabled = enabled;
                     btnAdminLogin.Enabled = enabled;
                     tsmItemAdmin.Enabled = enabled;
                 }
