@@ -108,6 +108,7 @@ namespace Tests
         /// <summary>The message boxes shown since the last call.</summary>
         public static string TakeMessages()
         {
+            WatchMessageBoxes();
             lock (Messages)
             {
                 string all = string.Join(" | ", Messages);
