@@ -9,7 +9,7 @@ namespace Tests
 {
     public class DataTests
     {
-        private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+        private static readonly string Dir = UI.Dir;
 
         [Fact]
         public void IniFile_WriteThenRead_MissingKeyGivesDefault_NoFileNoWrite()

@@ -29,7 +29,7 @@ namespace Tests
             {
                 Thread.Sleep(20);
             }
-            string data = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + (vfd ? "/DATA/VFD/CN/VF-A204.dat" : "/DATA/SERVO/CN/SV-A204.dat");
+            string data = UI.Dir + (vfd ? "DATA/VFD/CN/VF-A204.dat" : "DATA/SERVO/CN/SV-A204.dat");
             Drive = new Drive(vfd, vfd ? series : (byte)0, data, fault, 1, null);
             line = new FileStream(end, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             new Thread(() => { try { DriveSim.Program.Serve(Drive, line); } catch (IOException) { } }) { IsBackground = true }.Start();

@@ -10,12 +10,11 @@ namespace Tests
     /// <summary>The fan-pump debug pages (VFD of series 8): each writes its function's values to the drive and shows what it reads.</summary>
     public class FanPumpTests
     {
-        private static T Page<T>(Form host) where T : UserControl, new()
+        private static T Page<T>(Form host, T page) where T : UserControl
         {
             GlobalVar.bDeviceConnect = true;
             GlobalVar.VFD_P022_HZ = 2;
             UI.TakeMessages();
-            T page = new T();
             host.Controls.Add(page);
             host.Show();
             return page;
@@ -36,12 +35,7 @@ namespace Tests
             using (DriveLink link = new DriveLink(true))
             using (Form host = new Form())
             {
-                UserControl page = (UserControl)System.Activator.CreateInstance(pageType);
-                GlobalVar.bDeviceConnect = true;
-                GlobalVar.VFD_P022_HZ = 2;
-                UI.TakeMessages();
-                host.Controls.Add(page);
-                host.Show();
+                UserControl page = Page(host, (UserControl)System.Activator.CreateInstance(pageType));
                 Assert.NotNull(host.Controls[pageType.Name]);
                 ((ComboBox)Input(page, 0)).SelectedIndex = 1;
                 Input(page, 1).Text = second;
@@ -70,7 +64,7 @@ namespace Tests
             using (DriveLink link = new DriveLink(true))
             using (Form host = new Form())
             {
-                UC_Fan0_MainDebug page = Page<UC_Fan0_MainDebug>(host);
+                UC_Fan0_MainDebug page = Page(host, new UC_Fan0_MainDebug());
                 ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0x2000, 1);
                 page.StartMonitor();
                 Assert.True(GlobalVar.bDebugMonitor);
@@ -89,7 +83,7 @@ namespace Tests
             using (DriveLink link = new DriveLink(true))
             using (Form host = new Form())
             {
-                UC_Fun3_MultiPump page = Page<UC_Fun3_MultiPump>(host);
+                UC_Fun3_MultiPump page = Page(host, new UC_Fun3_MultiPump());
                 ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0xA90B, 3);
                 UI.Call(page, "btnGetData_Click");
                 ComboBox aux = UI.Get<ComboBox>(page, "cmbDataA911");
@@ -103,7 +97,7 @@ namespace Tests
             using (DriveLink link = new DriveLink(true))
             using (Form host = new Form())
             {
-                UC_PIDSetting page = Page<UC_PIDSetting>(host);
+                UC_PIDSetting page = Page(host, new UC_PIDSetting());
                 UI.Call(page, "btnGetPIDParameters_Click");
                 TextBox pa01 = UI.Get<TextBox>(page, "txtDataPA01");
                 Assert.True(UI.Until(() => pa01.Text == "50.0"), UI.TakeMessages());

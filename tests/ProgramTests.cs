@@ -11,7 +11,6 @@ namespace Tests
     /// <summary>The jobs, through the program's own forms against the drive stand-in.</summary>
     public class ProgramTests
     {
-        private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
 
         private static void Connected(bool vfd)
         {
@@ -27,16 +26,13 @@ namespace Tests
         [Fact]
         public void SelectDevice_LoadsTheShippedDataFile_AndTheMainWindowOpens()
         {
-            using (frmSelectDevice frm = new frmSelectDevice())
-            {
-                Assert.True((bool)UI.Call(frm, "LoadDeviceData", Dir + "DATA\\VFD\\CN\\VF-A204.dat"));
-                Assert.Contains(GlobalVar.ListAllOlGroups, g => g.GroupNo == "AB");
-                Assert.Equal(0xF016, GlobalVar.ListAllOlParameters.Single(p => p.PId == "P0-22").Address);
-                Assert.Contains(GlobalVar.ListAllOlSelects, s => s.PId == "P0-02" && s.SValue == "2");
-                Assert.Equal(6, GlobalVar.ListAllScopeChannel.Count);
-                Assert.Contains(GlobalVar.ListErrorCode, c => c.iErrorCode == 9);
-                Assert.False((bool)UI.Call(frm, "LoadDeviceData", Dir + "DATA\\VFD\\CN\\none.dat"));
-            }
+            Assert.True(UI.LoadDevice("DATA\\VFD\\CN\\VF-A204.dat"));
+            Assert.Contains(GlobalVar.ListAllOlGroups, g => g.GroupNo == "AB");
+            Assert.Equal(0xF016, GlobalVar.ListAllOlParameters.Single(p => p.PId == "P0-22").Address);
+            Assert.Contains(GlobalVar.ListAllOlSelects, s => s.PId == "P0-02" && s.SValue == "2");
+            Assert.Equal(6, GlobalVar.ListAllScopeChannel.Count);
+            Assert.Contains(GlobalVar.ListErrorCode, c => c.iErrorCode == 9);
+            Assert.False(UI.LoadDevice("DATA\\VFD\\CN\\none.dat"));
             using (frmMain main = new frmMain())
             {
                 Assert.Equal("frmMain", main.Name);
@@ -212,10 +208,7 @@ namespace Tests
         [Fact]
         public void ParameterEdit_ReadsAndWritesAParameter()
         {
-            using (frmSelectDevice select = new frmSelectDevice())
-            {
-                Assert.True((bool)UI.Call(select, "LoadDeviceData", Dir + "DATA\\SERVO\\CN\\SV-A204.dat"));
-            }
+            Assert.True(UI.LoadDevice("DATA\\SERVO\\CN\\SV-A204.dat"));
             GlobalVar.DeviceName = "SV-A204";
             using (DriveLink link = new DriveLink(false))
             using (frmParametersEdit frm = new frmParametersEdit())
@@ -239,10 +232,7 @@ namespace Tests
         [Fact]
         public void MotorParameters_ImportedFromAFile_AreWrittenToTheDrive()
         {
-            using (frmSelectDevice select = new frmSelectDevice())
-            {
-                Assert.True((bool)UI.Call(select, "LoadDeviceData", Dir + "DATA\\SERVO\\CN\\SV-A204.dat"));
-            }
+            Assert.True(UI.LoadDevice("DATA\\SERVO\\CN\\SV-A204.dat"));
             string file = Path.Combine(Path.GetTempPath(), "motor-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllLines(file, new[] { "P0250 MotorRatedCurrent 3.25" });
             using (DriveLink link = new DriveLink(false))

@@ -11,8 +11,6 @@ namespace Tests
 {
     public class ScopeTests
     {
-        private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
-
         /// <summary>Closes the scope at the end of a test, as the user does (it lets go of the cursor events then).</summary>
         private sealed class Closing : IDisposable
         {
@@ -23,10 +21,7 @@ namespace Tests
 
         private static frmOscilloscope OpenScope()
         {
-            using (frmSelectDevice select = new frmSelectDevice())
-            {
-                Assert.True((bool)UI.Call(select, "LoadDeviceData", Dir + "DATA\\SERVO\\CN\\SV-A204.dat"));
-            }
+            Assert.True(UI.LoadDevice("DATA\\SERVO\\CN\\SV-A204.dat"));
             GlobalVar.bDeviceConnect = true;
             GlobalVar.iOsciStatus = 0;
             frmOscilloscope frm = new frmOscilloscope();

@@ -14,6 +14,18 @@ namespace Tests
     {
         public static readonly List<string> Messages = new List<string>();
 
+        /// <summary>The tests' folder, where the build copies the program's DATA.</summary>
+        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+
+        /// <summary>Loads a device data file as the start does, through frmSelectDevice.LoadDeviceData.</summary>
+        public static bool LoadDevice(string file)
+        {
+            using (ServoDrive.frmSelectDevice select = new ServoDrive.frmSelectDevice())
+            {
+                return (bool)Call(select, "LoadDeviceData", Dir + file);
+            }
+        }
+
         /// <summary>The file name a file dialog is answered with.</summary>
         public static string FileAnswer;
         private static System.Windows.Forms.Timer closer;
