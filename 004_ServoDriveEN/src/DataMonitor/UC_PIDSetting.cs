@@ -1,7 +1,7 @@
 namespace ServoDriveEN
 {
     using Common;
-        using ModbusCom;
+    using ModbusCom;
     using System;
     using System.Threading;
     using System.Threading.Tasks;

@@ -1,8 +1,1868 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using CCWin;
+using CCWin.SkinControl;
+#if VIRTUAL_OSCILLOSCOPE // the separate "virtual oscilloscope": its types exist nowhere and nothing calls it
+using ServoDriveEN.OscilloscopeClassFile;
+using DataGridViewTest;
+using ServoDriveEN.StructClassFile;
+#endif
+using System.Windows.Forms.DataVisualization.Charting;
+#if VIRTUAL_OSCILLOSCOPE
+using ServoDriveEN.Core.Command;
+#endif
+
 namespace ServoDriveEN
 {
     public partial class frmOscilloscope : Form
     {
+#if VIRTUAL_OSCILLOSCOPE // the separate "virtual oscilloscope": its types exist nowhere and nothing calls it
+        #region Variable Definition
+
+        //Virtual Oscilloscope Related Variable Definitions
+        ScopeParameter MyOscilloscopeData;
+        SaveRecord MyOscilloscopeDataRecord;
+        internal uScopeInterface frmUartOperate = new uScopeInterface();
+
+        private int MyDataPointCounts = 0;          //The length of the sequence recorded by the current oscilloscope view
+        private int MyScopeWaitingSampleCounts = 0;          //The number of sequences that must be recorded when waiting for the oscilloscope to be triggered
+
+        private int mync1lastval = 0;
+        private int mync2lastval = 0;
+        private int mync3lastval = 0;
+        private int mync4lastval = 0;
+
+        private int nLeftOrRight = 0;
+        private bool bCursorMoveFlag = false;
+        private int pX = 0;
+
+        private Point ptLeftDown;
+        private Rectangle rectTrackerY;
+
+        private Point XYshow;                                //Used to store coordinates
+        private bool flagy = false;                             //Mark true represents a storage sequence, False represents a dynamic sequence
+        private ArrayList XYarrayList = new ArrayList();    //Used to store coordinates
+
+        private int ScopePictureXstart;                     //Area picture X starting coordinates
+
+        private double dis1 = 0;
+        private double pulse_len = 0, dirspeed = 0, lnspeed = 0; 
+
+        #endregion
+
+        #region Virtual Oscilloscope---Initial Data
+
+        private void InitScopeParameter()
+        {
+            //Initialization Control Parameters
+            InitScopeCtlPar();
+
+            //Initialization drawing parameters
+            InitScopeGraphPar(MyOscilloscopeData.MyScopeGraphPar);
+
+            //Initialize parameters related to data sequences and trigger parameters
+            InitScopeSeries();
+
+            //Initialization History Save Service-related parameters
+            InitScopeSaveHistoryPar();
+        }
+
+
+        /// <summary>
+        /// Initialization  Oscilloscope Control parameters
+        /// </summary>
+        private void InitScopeCtlPar()
+        {
+            int i;
+            for (i = 1; i < 5; i++ )
+            {
+                if (i != 4)
+                    MyOscilloscopeData.MyScopeCtlPar.ScopeView[i] = false;
+                else
+                    MyOscilloscopeData.MyScopeCtlPar.ScopeView[i] = true;
+            }
+            MyOscilloscopeData.MyScopeCtlPar.ScopeViewMode = 2;
+            MyOscilloscopeData.MyScopeCtlPar.DataCHmode = 0; //CH1:16 CH2:16 CH3:16 CH4:16
+            MyOscilloscopeData.MyScopeCtlPar.Channel[0] = 2;      //R
+            MyOscilloscopeData.MyScopeCtlPar.Channel[1] = 1;      //Y
+            MyOscilloscopeData.MyScopeCtlPar.Channel[2] = 9;      //None
+            MyOscilloscopeData.MyScopeCtlPar.Channel[3] = 9;      //None
+            MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod = 5;
+            MyOscilloscopeData.MyScopeCtlPar.CursorPosCount = 1;
+            MyOscilloscopeData.MyScopeCtlPar.ScopeTriggerMode = 0;//Continuous
+
+            MyOscilloscopeData.MyScopeCtlPar.booTriggerWaiting = false;
+            MyOscilloscopeData.MyScopeCtlPar.TriggerForce = 2;    //None
+            MyOscilloscopeData.MyScopeCtlPar.TriggerData = 0;
+            MyOscilloscopeDataRecord.ScopeFileName = uDataConvert.CurTime0();
+            MyOscilloscopeData.MyScopeCtlPar.booScopeViewPause = false;
+        }
+
+
+        /// <summary>
+        /// Initialization oscilloscope graph view parameters
+        /// </summary>
+        /// <param name="ScopeGraphPar"></param>
+        private void InitScopeGraphPar(ScopeGraphInform ScopeGraphPar)
+        {
+            int i;
+            ScopeGraphPar.MyChart = MyChart;
+            ScopeGraphPar.DotSizeMinimum = 0;
+            ScopeGraphPar.DotSizeMaximum = 100;
+            ScopeGraphPar.DotMargin = 0; 
+            ScopeGraphPar.ChartTitle = "Virtual Oscilloscope";
+
+            ScopeGraphPar.ChartY1Name = "Channel 1 Para";
+            ScopeGraphPar.ChartY1Unit = "";
+            ScopeGraphPar.ChartY2Name = "Channel 2 Para";
+            ScopeGraphPar.ChartY2Unit = "";
+
+            ScopeGraphPar.ChartXaxis = "Time/s";                    //The name of the X axis
+            ScopeGraphPar.ChartYaxis = "Parameter size";        //Y axis name
+            ScopeGraphPar.SetVisbleY1dd = 0;          //The default value of Y1 to Q10
+            ScopeGraphPar.SetVisbleY2dd = 0;          //The default value of Y2 is Q10
+            ScopeGraphPar.SetSampleRate = 1;      //Default Sampling Rate
+
+            //Initialize Y1 and Y2 scrolling axis graphics
+            ScopeGraphPar.DisplayY1ToPos = 0;    //Displays the lower limit of ordinate Y1
+            ScopeGraphPar.DisplayY2ToPos = 0;    //Displays the lower limit of ordinate Y2
+            ScopeGraphPar.DisplayY1Interval = 10; //The default display range for 1group data
+            ScopeGraphPar.DisplayY2Interval = 10; //The default display range for 2group data
+            ScopeGraphPar.AutoAdjustPicParFormula();//Automatically tune the size of the list of graph parameters based on the above parameters
+            
+            //Automatically adjust Y axis coordinates based on drawing parameters before display
+            ScopeGraphPar.AutoAdjustPicZoomIn(ScopeGraphPar);           
+
+            for (i = 0; i < 512; i++)
+            {
+                ScopeGraphPar.PicPar.DisY1Data[i] = (short)ScopeGraphPar.PicPar.PicPositionMinY1;
+                ScopeGraphPar.PicPar.DisY2Data[i] = (short)ScopeGraphPar.PicPar.PicPositionMinY2;
+            }
+
+            ScopeGraphPar.Vib = new double[2048];                                   //Save spectrum maximum array
+            ScopeGraphPar.bInverse = false;                                  //Vibration suppression result false
+            ScopeGraphPar.BandwidthInverse = 0;
+
+            ScopeGraphPar.FrequencyDomainY1.Visible = SeriesChartType.None;
+            ScopeGraphPar.FrequencyDomainY2.Visible = SeriesChartType.None;
+            ScopeGraphPar.bScopeFFTView = false;
+
+            //Loads the relevant part of the Uart send interface
+            frmUartOperate.TopLevel = false;
+            frmUartOperate.Parent = this.mainPanel;
+            frmUartOperate.Dock = DockStyle.Fill;
+        }
+
+
+        /// <summary>
+        /// Initialize trigger parameters
+        /// </summary>
+        private void InitScopeSeries()
+        {
+            int i;
+            //Initialization
+            MyOscilloscopeData.MyScopeSeriesPar.SubCH1data = new SByte[1024];
+            MyOscilloscopeData.MyScopeSeriesPar.SubCH2data = new SByte[1024];
+            MyOscilloscopeData.MyScopeSeriesPar.SubCH3data = new SByte[1024];
+            MyOscilloscopeData.MyScopeSeriesPar.SubCH4data = new SByte[1024];
+
+            //Reset the data display area
+            for (i = 0; i < 512; i++)
+            {
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY1;
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY2Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY2;
+            }
+
+            //Display on X-axis display area
+            MyOscilloscopeData.MyScopeGraphPar.PicPar.ForDraw(MyOscilloscopeData.MyScopeGraphPar.BandwidthInverse, (int)MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);            
+        }
+
+
+        /// <summary>
+        /// Initialize oscilloscope history save parameters
+        /// </summary>
+        private void InitScopeSaveHistoryPar()
+        {
+            cmbViewCh1.SelectedIndex = MyOscilloscopeData.MyScopeCtlPar.Channel[0];
+            cmbViewCh2.SelectedIndex = MyOscilloscopeData.MyScopeCtlPar.Channel[1];
+            cmbViewCh3.SelectedIndex = MyOscilloscopeData.MyScopeCtlPar.Channel[2];
+            cmbViewCh4.SelectedIndex = MyOscilloscopeData.MyScopeCtlPar.Channel[3];
+        }
+
+
+
+        #endregion
+
+        #region Virtual Oscilloscope---Initial Data
+
+        /// <summary>
+        /// Display the channel name
+        /// </summary>
+        public void ScopeChAxisShow()
+        {
+            int iselect; 
+            string strch;
+            //The Y1 axis is shown
+            iselect = MyOscilloscopeData.MyScopeCtlPar.Channel[0];
+            if (iselect == 9)
+                strch = "";
+            else
+            {
+                int idex = uDataAbout.ScopeDataSelectConvert(false, iselect);
+                switch (MyOscilloscopeData.MyScopeCtlPar.DataCHmode)
+                {
+                    case 0:  // CH1:16  CH2:16  CH3:16  CH4:16
+                        if (idex == 32)
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[44].NameStr;
+                        else
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[idex].NameStr;
+                        break;
+                    case 1:     // CH1:32 ------  CH3:16  CH4:16
+                        if ((idex == 32) && (iselect == 15))
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[45].NameStr; 
+                        else if((idex == 32) && (iselect == 25))
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[44].NameStr; 
+                        else
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[iselect].NameStr; 
+                        break;
+                    case 2:     // CH1:32 ------  CH3:32 ------
+                        if(idex == 32)
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[idex+6].NameStr; 
+                        else if(iselect != 17)
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[idex].NameStr; 
+                        else
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[12].NameStr; 
+                        break;
+                    default:
+                        strch = "";
+                        break;
+                }
+
+            }
+            MyChart.Series[0].BorderWidth = 2;
+            MyChart.ChartAreas[0].AxisY.IsLabelAutoFit = false;
+            MyChart.ChartAreas[0].AxisY.LabelAutoFitMinFontSize = 6;
+            MyChart.ChartAreas[0].AxisY.LabelStyle.Format = "###,###,###,###.##";
+            MyChart.ChartAreas[0].AxisY.LabelStyle.Font = new Font("Arial Narrow", 9, FontStyle.Bold);
+            MyChart.Series[0].LegendText = strch;
+
+            //The Y2 axis is shown
+            iselect = MyOscilloscopeData.MyScopeCtlPar.Channel[1];
+            if (iselect == 9)
+                strch = "";
+            else
+            {
+                int idex = uDataAbout.ScopeDataSelectConvert(false, iselect);
+                switch (MyOscilloscopeData.MyScopeCtlPar.DataCHmode)
+                {
+                    case 0:  // CH1:16  CH2:16  CH3:16  CH4:16
+                        if (idex == 32) 
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[45].NameStr;
+                        else
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[idex].NameStr;
+                        break;
+                    case 1:     // CH1:32 ------  CH3:16  CH4:16
+                        if ((idex == 32) && (iselect == 15))
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[45].NameStr; 
+                        else if ((idex == 32) && (iselect == 25))
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[44].NameStr; 
+                        else
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[iselect].NameStr; 
+                        break;
+                    case 2:     // CH1:32 ------  CH3:32 ------
+                        if (idex == 32)
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[idex+6].NameStr;
+                        else
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[iselect].NameStr; 
+                        break;
+                    default:
+                        strch = "";
+                        break;
+                }
+            }
+            MyChart.Series[1].BorderWidth = 2;
+            MyChart.Series[1].Color = Color.LimeGreen;
+            MyChart.ChartAreas[1].AxisY.IsLabelAutoFit = false;
+            MyChart.ChartAreas[1].AxisY.LabelAutoFitMinFontSize = 6;
+            MyChart.ChartAreas[1].AxisY.LabelStyle.Format = "###,###,###,###.##";
+            MyChart.ChartAreas[1].AxisY.LabelStyle.Font = new Font("Arial Narrow", 9, FontStyle.Bold);
+            MyChart.Series[1].LegendText = strch;
+
+            //The Y3 axis is shown
+            iselect = MyOscilloscopeData.MyScopeCtlPar.Channel[2];
+            if (iselect == 9)
+                strch = "";
+            else
+            {
+                int idex = uDataAbout.ScopeDataSelectConvert(false, iselect);
+                switch (MyOscilloscopeData.MyScopeCtlPar.DataCHmode)
+                {
+                    case 0:  // CH1:16  CH2:16  CH3:16  CH4:16
+                        if (idex == 32) 
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[46].NameStr;
+                        else
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[idex].NameStr;
+                        break;
+                    case 1:     // CH1:32 ------  CH3:16  CH4:16
+                        if ((idex == 32) && (iselect == 15))
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[45].NameStr;
+                        else if ((idex == 32) && (iselect == 25))
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[44].NameStr;
+                        else
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[iselect].NameStr;
+                        break;
+                    case 2:     // CH1:32 ------  CH3:32 ------
+                        if (idex == 32)
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[idex+12].NameStr;
+                        else
+                            strch = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[iselect].NameStr;
+                        break;
+                    default:
+                        strch = "";
+                        break;
+                }
+            }
+            MyChart.Series[2].BorderWidth = 2;
+            MyChart.Series[2].Color = Color.Gold;
+            MyChart.ChartAreas[2].AxisY.IsLabelAutoFit = false;
+            MyChart.ChartAreas[2].AxisY.LabelAutoFitMinFontSize = 6;
+            MyChart.ChartAreas[2].AxisY.LabelStyle.Format = "###,###,###,###.##";
+            MyChart.ChartAreas[2].AxisY.LabelStyle.Font = new Font("Arial Narrow", 9, FontStyle.Bold);
+            MyChart.Series[2].LegendText = strch;
+
+            //The X axis shows
+            string limea = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[22].NameUnit;
+            if (limea.Length > 1)
+                MyChart.ChartAreas[0].AxisX.Title = "Time(" + limea + ")";
+            else
+                MyChart.ChartAreas[0].AxisX.Title = "Time(s)";
+        }
+
+
+        /// <summary>
+        /// Channel color change
+        /// </summary>
+        /// <param name="i">Ch1..Ch4</param>
+        /// <param name="iNumber">I Color Option</param>
+        public void ScopeColorChange(int i, int iNumber)
+        {
+            switch (i)
+            {
+                case 1:
+                    switch (iNumber)
+                    {
+                        case 0:
+                            MyChart.Series[0].Color = Color.Yellow;
+                            break;
+                        case 1:
+                            MyChart.Series[0].Color = Color.YellowGreen;
+                            break;
+                        case 2:
+                            MyChart.Series[0].Color = Color.Blue;
+                            break;
+                        case 3:
+                            MyChart.Series[0].Color = Color.Red;
+                            break;
+                        case 4:
+                            MyChart.Series[0].Color = Color.Purple;
+                            break;
+                        case 5:
+                            MyChart.Series[0].Color = Color.Orange;
+                            break;
+                        case 6:
+                            MyChart.Series[0].Color = Color.DarkBlue;
+                            break;
+                        case 7:
+                            MyChart.Series[0].Color = Color.Pink;
+                            break;
+                        case 8:
+                            MyChart.Series[0].Color = Color.YellowGreen;
+                            break;
+                        case 9:
+                            MyChart.Series[0].Color = Color.Gainsboro;
+                            break;
+                        default:
+                            break;
+                    }
+                    if (MyOscilloscopeData.MyScopeCtlPar.ScopeViewMode == 0)
+                        MyChart.Series[0].Enabled = true;
+                    else
+                        MyChart.Series[0].Enabled = false; 
+                    break;
+                case 2:
+                    switch (iNumber)
+                    {
+                        case 0:
+                            MyChart.Series[1].Color = Color.Yellow;
+                            break;
+                        case 1:
+                            MyChart.Series[1].Color = Color.YellowGreen;
+                            break;
+                        case 2:
+                            MyChart.Series[1].Color = Color.Blue;
+                            break;
+                        case 3:
+                            MyChart.Series[1].Color = Color.Red;
+                            break;
+                        case 4:
+                            MyChart.Series[1].Color = Color.Purple;
+                            break;
+                        case 5:
+                            MyChart.Series[1].Color = Color.Orange;
+                            break;
+                        case 6:
+                            MyChart.Series[1].Color = Color.DarkBlue;
+                            break;
+                        case 7:
+                            MyChart.Series[1].Color = Color.Pink;
+                            break;
+                        case 8:
+                            MyChart.Series[1].Color = Color.YellowGreen;
+                            break;
+                        case 9:
+                            MyChart.Series[1].Color = Color.Gainsboro;
+                            break;
+                        default:
+                            break;
+                    }
+                    if (MyOscilloscopeData.MyScopeCtlPar.ScopeViewMode == 0)
+                        MyChart.Series[1].Enabled = true;
+                    else
+                        MyChart.Series[1].Enabled = false; 
+                    break;
+                case 3:
+                    switch (iNumber)
+                    {
+                        case 0:
+                            MyChart.Series[2].Color = Color.Yellow;
+                            break;
+                        case 1:
+                            MyChart.Series[2].Color = Color.YellowGreen;
+                            break;
+                        case 2:
+                            MyChart.Series[2].Color = Color.Blue;
+                            break;
+                        case 3:
+                            MyChart.Series[2].Color = Color.Red;
+                            break;
+                        case 4:
+                            MyChart.Series[2].Color = Color.Purple;
+                            break;
+                        case 5:
+                            MyChart.Series[2].Color = Color.Orange;
+                            break;
+                        case 6:
+                            MyChart.Series[2].Color = Color.DarkBlue;
+                            break;
+                        case 7:
+                            MyChart.Series[2].Color = Color.Pink;
+                            break;
+                        case 8:
+                            MyChart.Series[2].Color = Color.YellowGreen;
+                            break;
+                        case 9:
+                            MyChart.Series[2].Color = Color.Gainsboro;
+                            break;
+                        default:
+                            break;
+                    }
+                    if (MyOscilloscopeData.MyScopeCtlPar.ScopeViewMode == 0)
+                        MyChart.Series[2].Enabled = true;
+                    else
+                        MyChart.Series[2].Enabled = false; 
+                    break;
+                case 4:
+                    switch (iNumber)
+                    {
+                        case 1:
+                            MyChart.Series[3].Color = Color.Gold;
+                            break;
+                        case 2:
+                            MyChart.Series[3].Color = Color.Yellow;
+                            break;
+                        case 3:
+                            MyChart.Series[3].Color = Color.YellowGreen;
+                            break;
+                        case 4:
+                            MyChart.Series[3].Color = Color.Blue;
+                            break;
+                        case 5:
+                            MyChart.Series[3].Color = Color.Red;
+                            break;
+                        case 6:
+                            MyChart.Series[3].Color = Color.OrangeRed;
+                            break;
+                        case 7:
+                            MyChart.Series[3].Color = Color.Purple;
+                            break;
+                        case 8:
+                            MyChart.Series[3].Color = Color.DarkOrange;
+                            break;
+                        case 9:
+                            MyChart.Series[3].Color = Color.DarkBlue;
+                            break;
+                        case 10:
+                            MyChart.Series[3].Color = Color.Pink;
+                            break;
+                        case 11:
+                            MyChart.Series[3].Color = Color.YellowGreen;
+                            break;
+                        case 12:
+                            MyChart.Series[3].Color = Color.Gainsboro;
+                            break;
+                        default:
+                            break;
+                    }
+                    MyChart.Series[3].Enabled = true;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Select channel source (CH1, CH2, CH3, CH4)
+        /// </summary>
+        /// <param name="scopeIndex">channel</param>
+        /// <param name="index">Channel Index</param>
+        public void GetSelecteSerieScopeId(ScopeCtlPar ScopeCtlPar, int scopeIndex, int index)
+        {
+            ScopeCtlPar.Channel[scopeIndex - 1] = index;
+
+            switch (scopeIndex)
+            {
+                case 1:
+                    cmbViewCh1.SelectedIndex = index;
+                    break;
+                case 2:
+                    cmbViewCh2.SelectedIndex = index;
+                    break;
+                case 3:
+                    cmbViewCh3.SelectedIndex = index;
+                    break;
+                case 4:
+                    cmbViewCh4.SelectedIndex = index;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Update the Oscilloscope information refresh rate prompt bar
+        /// </summary>
+        /// <param name="averageRefreshFequency"></param>
+        /// <param name="targetRefreshFequency"></param>
+        public void UpdateScopeRefreshInfo(double averageRefreshFequency, int targetRefreshFequency)
+        {
+            if (btnStartContinuity != null)
+                btnStartContinuity.Invoke(new Action(() => this.btnStartContinuity.Text = "Stop\n" + averageRefreshFequency.ToString("F1") + "Hz"));
+            if (ifForcedRefreshAccomplished != null)
+            {
+                if (averageRefreshFequency <= ((double)targetRefreshFequency + 0.5))
+                    ifForcedRefreshAccomplished.Invoke(new Action(() => this.ifForcedRefreshAccomplished.ForeColor = Color.White));
+                else
+                    ifForcedRefreshAccomplished.Invoke(new Action(()=> this.ifForcedRefreshAccomplished.ForeColor = Color.Red));
+            }
+                
+        }
+
+        public void Ymax(short Y, U32 Y1)
+        {
+            if (Y == 9)
+            {
+                txtH32_11.Text = (Y1.word & ~0x8000).ToString();
+                if (MyChart.ChartAreas[0].AxisY.Maximum < (Y1.word & ~0x8000))
+                {
+                    double y1max = MyChart.ChartAreas[0].AxisY.Maximum * 1.2;
+                    MyChart.ChartAreas[0].AxisY.Maximum = y1max;
+                }
+
+                if ((mync1lastval >= (Y1.word - 1000)) || (mync1lastval <= (Y1.word + 1000)))
+                {
+                    dis1 += 0.002 * mync1lastval;
+                    lbl_mileage.Text = String.Format("{0:N2}", dis1) + " m";
+                    if (true)
+                    {
+                        if (MyOscilloscopeData.MyScopeCtlPar.ScopeViewMode != 2 &&
+                            ((mync1lastval > 32767 && Y1.word <= 32767) ||
+                            (mync1lastval < 32768 && Y1.word >= 32768)))
+                        {
+                            pulse_len += dirspeed * 0.01f;//1s / 100ms = 100, where 10ms is the query interval
+                            lnspeed = pulse_len / 1700.0f;
+                            lbLongPosition.Text = string.Format("{0:N3} m", lnspeed);
+                        }
+                    }
+                }
+
+                if (mync1lastval > 32767 && Y1.word <= 32767)
+                    dirspeed = 0.002 * (50 * 65535 / MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+                else if (mync1lastval < 32768 && Y1.word >= 32768)
+                    dirspeed = -0.002 * (50 * 65535 / MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+
+                mync1lastval = (Y1.word & ~0x8000);
+
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[MyDataPointCounts] = (short)(Y1.word & ~0x8000);
+
+                byte ModeSet;
+                if (Y1.word.HasBit(15))
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                else
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000));
+
+                ModeSet = (byte)uDataAbout.SampleRateSelect(MyOscilloscopeData.MyScopeGraphPar.OriginalSR,  MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.CalculateListData(
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH1data,
+                        ModeSet,
+                        ref MyOscilloscopeData.MyScopeSeriesPar.DownCH1data);
+
+                if (MyOscilloscopeData.MyScopeCtlPar.ScopeView[1] == true)
+                {
+                    if (MyOscilloscopeData.MyScopeGraphPar.FrequencyDomainY1.Visible == SeriesChartType.Line)
+                    {
+                        for (int i = 0; i < 1024; i++)
+                        {
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[i] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                            MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY1;
+                        }
+                    }
+                    else
+                    {
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                        MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[MyDataPointCounts] = (short)(Y1.word & ~0x8000);
+                    }
+                }
+
+                if (MyOscilloscopeData.MyScopeCtlPar.ScopeView[2] == true)
+                {
+                    if (MyOscilloscopeData.MyScopeGraphPar.FrequencyDomainY2.Visible == System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line)
+                    {
+                        for (int i = 0; i < 1024; i++)
+                        {
+                            MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY2Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY2;
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH2data[i] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                        }
+                    }
+                    else
+                    {
+                        MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY2Data[MyDataPointCounts] = (short)(Y1.word & ~0x8000);
+                        if (Y1.word.HasBit(15))
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH2data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                        else
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH2data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000));
+                    }
+                }
+            }
+
+            else if (Y == 10)
+            {
+                if (MyChart.ChartAreas[2].AxisY.Maximum < (Y1.word & ~0x8000))
+                {
+                    double y1max = MyChart.ChartAreas[2].AxisY.Maximum * 1.2;
+                    MyChart.ChartAreas[2].AxisY.Maximum = y1max;
+                }
+                mync3lastval = (Y1.word & ~0x8000);
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY4Data[MyDataPointCounts] = (short)(Y1.word & ~0x8000);
+                if (Y1.word.HasBit(15))
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH3data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                else
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH3data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000));
+
+                byte ModeSet;
+                ModeSet = (byte)uDataAbout.SampleRateSelect(MyOscilloscopeData.MyScopeGraphPar.OriginalSR, MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.CalculateListData(
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH3data,
+                        ModeSet,
+                        ref MyOscilloscopeData.MyScopeSeriesPar.DownCH3data);
+                if (MyOscilloscopeData.MyScopeCtlPar.ScopeView[3] == true)
+                {
+                    if (MyOscilloscopeData.MyScopeGraphPar.FrequencyDomainY1.Visible == SeriesChartType.Line)
+                    {
+                        for (int i = 0; i < 1024; i++)
+                        {
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH3data[i] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                            MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY4Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY1;
+                        }
+                    }
+                    else
+                    {
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH3data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                        MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY4Data[MyDataPointCounts] = (short)(Y1.word & ~0x8000);
+                    }
+                }
+            }
+
+            else if (Y == 11)
+            {
+                lbErrorInfo.Text = ((ushort)(Y1.word & ~0x8000)).ToString("X8");                
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[MyDataPointCounts] = (short)(Y1.word & ~0x8000);
+
+                if (Y1.word.HasBit(15))
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                else
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000));
+
+                byte ModeSet;
+                ModeSet = (byte)uDataAbout.SampleRateSelect(MyOscilloscopeData.MyScopeGraphPar.OriginalSR, MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.CalculateListData(
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH1data,
+                        ModeSet,
+                        ref MyOscilloscopeData.MyScopeSeriesPar.DownCH1data);
+
+                if (MyOscilloscopeData.MyScopeCtlPar.ScopeView[1] == true)
+                {
+                    if (MyOscilloscopeData.MyScopeGraphPar.FrequencyDomainY1.Visible == SeriesChartType.Line)
+                    {
+                        for (int i = 0; i < 1024; i++)
+                        {
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[i] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                            MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY1;
+                        }
+                    }
+                    else
+                    {
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                        MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[MyDataPointCounts] = (short)(Y1.word & ~0x8000);
+                    }
+                }
+            }
+
+            else if (Y == 12)
+            {
+                lbCollisionEnergy.Text = ((ushort)(Y1.word & ~0x8000)).ToString();
+                mync3lastval = (Y1.word & ~0x8000);
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY4Data[MyDataPointCounts] = (short)(Y1.word & ~0x8000);
+                if (Y1.word.HasBit(15))
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH3data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                else
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH3data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000));
+
+                byte ModeSet;
+                ModeSet = (byte)uDataAbout.SampleRateSelect(MyOscilloscopeData.MyScopeGraphPar.OriginalSR, MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.CalculateListData(
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH3data,
+                        ModeSet,
+                        ref MyOscilloscopeData.MyScopeSeriesPar.DownCH3data);
+                if (MyOscilloscopeData.MyScopeCtlPar.ScopeView[3] == true)
+                {
+                    if (MyOscilloscopeData.MyScopeGraphPar.FrequencyDomainY1.Visible == SeriesChartType.Line)
+                    {
+                        for (int i = 0; i < 1024; i++)
+                        {
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH3data[i] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                            MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY4Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY1;
+                        }
+                    }
+                    else
+                    {
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH3data[MyDataPointCounts] = (sbyte)((Y1.word & ~0x8000) - 32768);
+                        MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY4Data[MyDataPointCounts] = (short)(Y1.word & ~0x8000);
+                    }
+                }
+            }
+        }
+
+        public void Ymax(short Y, byte Type, UInt16 Y11, UInt16 Y12)
+        {
+            if (Y == 13)
+            {
+                lblQuietError_9_hex.Text = ((ushort)(Y11 & ~0x8000)).ToString("X8");
+                txtH32_11.Text = ((ushort)(Y11 & ~0x8000)).ToString();
+                if (MyChart.ChartAreas[0].AxisY.Maximum < (Y11 & ~0x8000))
+                {
+                    double y1max = MyChart.ChartAreas[0].AxisY.Maximum * 1.2;
+                    MyChart.ChartAreas[0].AxisY.Maximum = y1max;
+                }
+
+                if ((mync1lastval >= (Y11 - 1000)) || (mync1lastval <= (Y11 + 1000)))
+                {
+                    dis1 += 0.002 * mync1lastval;
+                    lbl_mileage.Text = String.Format("{0:N2}", dis1) + " m";
+                    if (true)
+                    {
+                        if (MyOscilloscopeData.MyScopeCtlPar.ScopeViewMode != 2 &&
+                            ((mync1lastval > 32767 && Y11 <= 32767) ||
+                            (mync1lastval < 32768 && Y11 >= 32768)))
+                        {
+                            pulse_len += dirspeed * 0.01f;//1s / 100ms = 100, where 10ms is the query interval
+                            lnspeed = pulse_len / 1700.0f;
+                            lbLongPosition.Text = string.Format("{0:N3} m", lnspeed);
+                        }
+                    }
+                }
+
+                if (mync1lastval > 32767 && Y11 <= 32767)
+                    dirspeed = 0.002 * (50 * 65535 / MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+                else if (mync1lastval < 32768 && Y11 >= 32768)
+                    dirspeed = -0.002 * (50 * 65535 / MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+
+                mync1lastval = (Y11 & ~0x8000);
+
+                
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[MyDataPointCounts] = (short)(Y11 & ~0x8000);
+
+                byte ModeSet;
+                if (Y11.HasBit(15))
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y11 & ~0x8000) - 32768);
+                else
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y11 & ~0x8000));
+
+                ModeSet = (byte)uDataAbout.SampleRateSelect(MyOscilloscopeData.MyScopeGraphPar.OriginalSR, MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.CalculateListData(
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH1data,
+                        ModeSet,
+                        ref MyOscilloscopeData.MyScopeSeriesPar.DownCH1data);
+
+                if (MyOscilloscopeData.MyScopeCtlPar.ScopeView[1] == true)
+                {
+                    if (MyOscilloscopeData.MyScopeGraphPar.FrequencyDomainY1.Visible == SeriesChartType.Line)
+                    {
+                        for (int i = 0; i < 1024; i++)
+                        {
+                            if (Y11.HasBit(15))
+                                MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[i] = (sbyte)((Y11 & ~0x8000) - 32768);
+                            else
+                                MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[i] = (sbyte)((Y11 & ~0x8000));
+                            MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY1;
+                        }
+                    }
+                    else
+                    {
+                        if (Y11.HasBit(15))
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y11 & ~0x8000) - 32768);
+                        else
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y11 & ~0x8000));
+                        MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[MyDataPointCounts] = (short)(Y11 & ~0x8000);
+                    }
+                }
+
+                if (MyOscilloscopeData.MyScopeCtlPar.ScopeView[2] == true)
+                {
+                    if (MyOscilloscopeData.MyScopeGraphPar.FrequencyDomainY2.Visible == System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line)
+                    {
+                        for (int i = 0; i < 1024; i++)
+                        {
+                            MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY2Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY2;
+                            if (Y12.HasBit(15))
+                                MyOscilloscopeData.MyScopeSeriesPar.SubCH2data[i] = (sbyte)((Y12 & ~0x8000) - 32768);
+                            else
+                                MyOscilloscopeData.MyScopeSeriesPar.SubCH2data[i] = (sbyte)((Y12 & ~0x8000));
+                        }
+                    }
+                    else
+                    {
+                        MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY2Data[MyDataPointCounts] = (short)(Y12 & ~0x8000);
+                        if (Y12.HasBit(15))
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH2data[MyDataPointCounts] = (sbyte)((Y12 & ~0x8000) - 32768);
+                        else
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH2data[MyDataPointCounts] = (sbyte)((Y12 & ~0x8000));
+                    }
+                }
+            }
+        }
+
+
+        public void ErrorInfo(UInt16 Y11, UInt16 Y12, bool Y13, bool Y14)
+        {
+            lbErrorInfo.Text = ((ushort)(Y11)).ToString("X8");
+            lbCollisionEnergy.Text = ((ushort)(Y12)).ToString("D8");
+            if (Y13)
+            {
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[MyDataPointCounts] = (short)(Y12);
+
+                if (Y12.HasBit(15))
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y12 & ~0x8000) - 32768);
+                else
+                    MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y12 & ~0x8000));
+
+                byte ModeSet;
+                ModeSet = (byte)uDataAbout.SampleRateSelect(MyOscilloscopeData.MyScopeGraphPar.OriginalSR, MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+
+                MyOscilloscopeData.MyScopeGraphPar.PicPar.CalculateListData(
+                        MyOscilloscopeData.MyScopeSeriesPar.SubCH1data,
+                        ModeSet,
+                        ref MyOscilloscopeData.MyScopeSeriesPar.DownCH1data);
+
+                if (MyOscilloscopeData.MyScopeCtlPar.ScopeView[1] == true)
+                {
+                    if (MyOscilloscopeData.MyScopeGraphPar.FrequencyDomainY1.Visible == SeriesChartType.Line)
+                    {
+                        for (int i = 0; i < 1024; i++)
+                        {
+                            if (Y12.HasBit(15))
+                                MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[i] = (sbyte)((Y12 & ~0x8000) - 32768);
+                            else
+                                MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[i] = (sbyte)((Y12 & ~0x8000));
+                            MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[i] = (short)MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY1;
+                        }
+                    }
+                    else
+                    {
+                        if (Y12.HasBit(15))
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y12 & ~0x8000) - 32768);
+                        else
+                            MyOscilloscopeData.MyScopeSeriesPar.SubCH1data[MyDataPointCounts] = (sbyte)((Y12 & ~0x8000));
+                        MyOscilloscopeData.MyScopeGraphPar.PicPar.DisY1Data[MyDataPointCounts] = (short)(Y12 & ~0x8000);
+                    }
+                }
+            }
+            
+            if (Y14)
+            {
+                Static.maxOverheatTimes = (Byte)(Y12 & 0x00FF);
+                Static.seamlessIGBTTemperature = (Byte)((Y12 & 0xFF00) >> 8);
+            }
+        }
+        #endregion
+
+        #region Virtual Oscilloscope---Draw grid
+        /// <summary>
+        /// Display selected channel parameters and perform visibility settings
+        /// </summary>
+        private void DisplayFftChart(ScopeGraphInform ScopeGraphPar, ScopeCtlPar ScopeCtlPar, ScopeSeriesInform ScopeSeriesPar)
+        {
+            if (ScopeCtlPar.ScopeView[1])
+            {
+                ScopeGraphPar.FrequencyDomainY1.Points.Clear();
+                for (int currentIndex = 0; currentIndex < 1024; currentIndex++)
+                {
+                    int intData = ScopeSeriesPar.SubCH1data[currentIndex];
+                    ScopeGraphPar.FrequencyDomainY1.Points.AddXY(currentIndex * ScopeGraphPar.PeakEnvelopeFreqNormalize, intData);
+                }
+            }
+            else
+            {
+                ScopeGraphPar.FrequencyDomainY1.Visible = SeriesChartType.None;
+            }
+
+            if (ScopeCtlPar.ScopeView[2])
+            {
+                ScopeGraphPar.FrequencyDomainY2.Points.Clear();
+                for (int currentIndex = 0; currentIndex < 1024; currentIndex++)
+                {
+                    int intData = ScopeSeriesPar.SubCH2data[currentIndex];
+                    ScopeGraphPar.FrequencyDomainY2.Points.AddXY(currentIndex * ScopeGraphPar.PeakEnvelopeFreqNormalize, intData);
+                }
+            }
+            else
+            {
+                ScopeGraphPar.FrequencyDomainY2.Visible = SeriesChartType.None;
+            }
+        }
+
+        /// <summary>
+        /// Toggle the run state of the virtual oscilloscope's device read and write threads
+        /// </summary>
+        /// <param name="isOpened">Whether the virtual oscilloscope read/write is enabled</param>
+        /// <param name="isThreadRunning">Determines whether the virtual oscilloscope device reads and writes a thread Enabled</param>
+        private void SetRunStatus(bool isOpened, bool isThreadRunning)
+        {
+            if (isOpened)
+            {
+                btnScopeCompareOn.Enabled = false;
+                btnScopeCompareOn.Visible = false;
+                btnScopeCompareOff.Enabled = true;
+                btnScopeCompareOff.Visible = true;
+                btnOpenFile.Enabled = false;
+                btnSaveFile.Enabled = false;
+                //Enable stop update button
+                btnStartContinuity.Enabled = true;
+                //Disable Start Single Triggered Collection button
+                btnStartTrigger.Enabled = false;
+                //Disable set Trigger condition button
+                btnTriggerCondSet.Enabled = false; 
+                //Disable the Virtual Oscilloscope set to enabled button
+                btnDisplaySeries1.Enabled = false;
+                btnDisplaySeries2.Enabled = false;
+                btnDisplaySeries3.Enabled = false;
+                btnDisplaySeries4.Enabled = false;
+                //Virtual oscilloscope 16 or 32 bits mutually exclusive settings disabled
+                btnLocation.Enabled = false;
+                btnTorque.Enabled = false;
+                btnSpeed.Enabled = false;
+                //Banning the virtual oscilloscope sampling period setting button
+                txtH32_11.Enabled = false;
+                //Forbidden Virtual Oscilloscope Channel Mode Settings Options
+                cmbCHMODE.Enabled = false;
+                //Forbidden Virtual Oscilloscope Channel Settings Options
+                cmbViewCh1.Enabled = false;
+                cmbViewCh2.Enabled = false;
+                cmbViewCh3.Enabled = false;                
+                cmbViewCh4.Enabled = false;
+                //Forbidden open the frmFFT window
+                btnScopeFFT.Enabled = false; 
+                //Disabling and Stopping History
+                MyOscilloscopeDataRecord.booScopeRecording = false;
+
+                btnCloseHelpWindow.Enabled = true;
+                btnModeChange.Enabled = true;
+                cmbBrightness.Enabled = true;
+                btnLocationStart.Enabled = true;
+
+                //Reset the counting starting point again
+                MyOscilloscopeData.MyScopeCtlPar.TriggerForce = 2;      //None
+                MyOscilloscopeData.MyScopeCtlPar.TriggerData = 0;
+                MyOscilloscopeData.MyScopeCtlPar.booTriggerWaiting = false;
+                MyDataPointCounts = 0;
+
+                mync1lastval = 0;
+                mync2lastval = 0;
+
+                if(isThreadRunning)
+                {
+                    if (ABThreadhStatus.OscilloscopeABThreadhAsyncWhileFlag == false)
+                    {
+                        uScopeInterface.CloseDebugDelegate abDeled = ABThreadhStatus.OscilloscopeABThreadhAsync;
+                        ABThreadhStatus.OscilloscopeABThreadhAsyncWhileFlag = true;
+                        IAsyncResult result = abDeled.BeginInvoke(null, null);
+                    }
+                    if (BBThreadhStatus.OscilloscopeBBThreadhAsyncWhileFlag == false)
+                    {
+                        uScopeInterface.ContinuousSampleADelegate bbDeled = BBThreadhStatus.OscilloscopeBBThreadhAsync;
+                        BBThreadhStatus.OscilloscopeBBThreadhAsyncWhileFlag = true;
+                        IAsyncResult result = bbDeled.BeginInvoke(null, null);
+                    }
+                }                
+            }
+            else
+            {
+                btnScopeCompareOn.Enabled = true;
+                btnScopeCompareOn.Visible = true;
+                btnScopeCompareOff.Enabled = false;
+                btnScopeCompareOff.Visible = false;
+                //Disable stop update button
+                btnStartContinuity.Enabled = false;
+
+                //Enable Start Single Triggered Collection button
+                btnStartTrigger.Enabled = true;
+
+                //Enable set Trigger condition button
+                btnTriggerCondSet.Enabled = true;
+
+                //Enable the Virtual Oscilloscope set to enabled button
+                btnDisplaySeries1.Enabled = true;
+                btnDisplaySeries2.Enabled = true;
+                btnDisplaySeries3.Enabled = true;
+                btnDisplaySeries4.Enabled = true;
+
+                //Virtual oscilloscope 16 or 32 mutually exclusive setting enabled
+                btnLocation.Enabled = true;
+                btnTorque.Enabled = true;
+                btnSpeed.Enabled = true;
+
+                //Enable the virtual oscilloscope sampling period setting button
+                txtH32_11.Enabled = true;
+
+                //Allow Virtual Oscilloscope Channel Mode Settings Options
+                cmbCHMODE.Enabled = true;
+
+                //Allow Virtual Oscilloscope Channel Setup Options
+                cmbViewCh1.Enabled = true;
+                cmbViewCh2.Enabled = true;
+                cmbViewCh3.Enabled = true;
+                cmbViewCh4.Enabled = true;
+
+                //Allow open frmFFT window
+                btnScopeFFT.Enabled = true; 
+
+                //Removal of the old history file if the History recording exists
+                if (MyOscilloscopeDataRecord.booScopeRecording)
+                {
+                    if (MyOscilloscopeDataRecord.HistoryFilePath.Exists)
+                    {
+                        MyOscilloscopeDataRecord.HistoryFilePath.Delete();
+                    }
+                }
+                
+                //Disable and stop history recording
+                MyOscilloscopeDataRecord.booScopeRecording = false;
+                btnOpenFile.Enabled = true;
+                btnSaveFile.Enabled = true;
+
+                btnCloseHelpWindow.Enabled = false;
+                btnModeChange.Enabled = false;
+                cmbBrightness.Enabled = false;
+                btnLocationStart.Enabled = false;
+
+                MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod = Convert.ToUInt16(txtH32_11.Text);
+
+                if (isThreadRunning)
+                {
+                    if (ABThreadhStatus.OscilloscopeABThreadhAsyncWhileFlag == true)
+                        ABThreadhStatus.OscilloscopeABThreadhAsyncWhileFlag = false;
+                    if (BBThreadhStatus.OscilloscopeBBThreadhAsyncWhileFlag == true)
+                        BBThreadhStatus.OscilloscopeBBThreadhAsyncWhileFlag = false;
+                }
+            }
+
+            if(isOpened)
+                return;
+
+            MyDataPointCounts = 0;
+            if (btnStartContinuity != null)
+            {
+                if (MyScopeWaitingSampleCounts == 0)
+                    btnStartContinuity.Invoke(new Action(() => this.btnStartContinuity.Text = "Update"));
+                else
+                    btnStartContinuity.Invoke(new Action(() => this.btnStartContinuity.Text = "Stop"));
+            }
+               
+            if (MyScopeWaitingSampleCounts == 0)
+            {
+                if(btnStartTrigger != null)
+                    btnStartTrigger.Invoke(new Action(()=> this.btnStartTrigger.Text = "Trigger"));
+                if (panel_TriggerWaiting != null)
+                    panel_TriggerWaiting.Invoke(new Action(()=> this.panel_TriggerWaiting.Visible = false));
+            }
+            else
+            {
+                if (btnStartTrigger != null)
+                    btnStartTrigger.Invoke(new Action(() => this.btnStartTrigger.Text = "Waiting"));
+                if (panel_TriggerWaiting != null)
+                    panel_TriggerWaiting.Invoke(new Action(() => this.panel_TriggerWaiting.Visible = true));
+            }
+        }
+
+
+        /// <summary>
+        /// Virtual oscilloscope Channel source sets virtual Y-coordinate Max and Min
+        /// </summary>
+        /// <param name="ScopeCtlPar">Control Parameters</param>
+        /// <param name="ScopeGraphPar">Graph Parameters</param>
+        private void ScopeYIntervalSet(ScopeCtlPar ScopeCtlPar, ScopeGraphInform ScopeGraphPar)
+        {
+            int i = 0;
+            int index = 0;
+
+            i = ScopeCtlPar.Channel[0];            
+            index = uDataAbout.ScopeDataSelectConvert( false, i);
+            switch (MyOscilloscopeData.MyScopeCtlPar.DataCHmode)
+            {
+                case 0:  // CH1:16  CH2:16  CH3:16  CH4:16                  
+                    switch (i)
+                    {
+                        case 0:
+                            lblH32_00.Text = "0";
+                            break;
+                        case 1:
+                            lblH32_02.Text = "0";
+                            break;
+                        case 2:
+                            lblH32_04.Text = "0";
+                            break;
+                        case 3:
+                            lblH32_06.Text = "0";
+                            break;
+                        case 4:
+                            lblH32_08.Text = "0";
+                            break;
+                        default:
+                            break;
+                    }
+                    switch(ScopeCtlPar.ScopeViewMode)
+                    {
+                        case 0: // Waveform Data Viewing Mode
+                            cmbZoomY1.Enabled = true;
+                            txtH32_11.Text = Convert.ToString(MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+                            if (MyOscilloscopeData.MyScopeDataSelect.scopesorce16[index].NameUnit == "")
+                                ScopeGraphPar.DisplayY1Interval = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[index].DataMax;
+                            else
+                                ScopeGraphPar.DisplayY1Interval = Convert.ToInt32(cmbZoomY1.Text);
+                            Ymax((int)ScopeGraphPar.DisplayY1Interval);                            
+                            break;
+                        case 1: // FFT mode
+                            MyOscilloscopeData.MyScopeGraphPar.FFT_SampleRate = (MyOscilloscopeData.MyScopeSeriesPar.SubscriberTimerousCH1 * 1000000.0f) / MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod;
+                            cmbZoomY1.Enabled = false;
+                            txtH32_11.Text = Convert.ToString(MyOscilloscopeData.MyScopeSeriesPar.SubscriberTimerousCH1);
+                            ScopeGraphPar.DisplayY1Interval = 6000;
+                            ScopeGraphPar.DisplayY1ToPos = 0;
+                            YmaxFFT((int)ScopeGraphPar.DisplayY1Interval);
+                            break;
+                        case 2: // Location observation mode
+                            cmbZoomY1.Enabled = false;
+                            ScopeGraphPar.DisplayY1Interval = 65535;
+                            ScopeGraphPar.DisplayY1ToPos = 0;
+                            txtH32_11.Text = Convert.ToString(MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+                            Ymax((int)ScopeGraphPar.DisplayY1Interval);
+                            break;
+                    }
+                    break;
+                case 1:     // CH1:32 ------  CH3:16  CH4:16
+                    switch (i)
+                    {
+                        case 0:
+                            lblH32_00.Text = "0";
+                            break;
+                        case 1:
+                            lblH32_02.Text = "0";
+                            break;
+                        case 2:
+                            lblH32_04.Text = "0";
+                            break;
+                        case 3:
+                            lblH32_06.Text = "0";
+                            break;
+                        case 4:
+                            lblH32_08.Text = "0";
+                            break;
+                        default:
+                            break;
+                    }
+                    switch (ScopeCtlPar.ScopeViewMode)
+                    {
+                        case 0: // Waveform Data Viewing Mode
+                            txtH32_11.Text = Convert.ToString(MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+                            cmbZoomY1.Enabled = true;
+                            if (i == 15)
+                                ScopeGraphPar.DisplayY1Interval = 65535;
+                            else if (i == 25)
+                                ScopeGraphPar.DisplayY1Interval = 4095;
+                            else if (MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].NameUnit == "")
+                                ScopeGraphPar.DisplayY1Interval = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].DataMax;
+                            else
+                                ScopeGraphPar.DisplayY1Interval = Convert.ToInt32(cmbZoomY1.Text);
+                            Ymax((int)ScopeGraphPar.DisplayY1Interval);
+                            break;
+                        case 1: // FFT mode
+                            MyOscilloscopeData.MyScopeGraphPar.FFT_SampleRate = (MyOscilloscopeData.MyScopeSeriesPar.SubscriberTimerousCH1 * 1000000.0f) / MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod;
+                            cmbZoomY1.Enabled = false;
+                            ScopeGraphPar.DisplayY1Interval = 6000;
+                            ScopeGraphPar.DisplayY1ToPos = 0;
+                            txtH32_11.Text = Convert.ToString(MyOscilloscopeData.MyScopeSeriesPar.SubscriberTimerousCH1);
+                            YmaxFFT((int)ScopeGraphPar.DisplayY1Interval);
+                            break;
+                        case 2: // Location observation mode
+                            cmbZoomY1.Enabled = false;
+                            ScopeGraphPar.DisplayY1Interval = 65535;
+                            ScopeGraphPar.DisplayY1ToPos = 0;
+                            txtH32_11.Text = Convert.ToString(MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+                            Ymax((int)ScopeGraphPar.DisplayY1Interval);
+                            break;
+                    }
+                    break;
+                case 2:     // CH1:32 ------  CH3:32 ------
+                    switch (i)
+                    {
+                        case 0:
+                            lblH32_00.Text = "0";
+                            break;
+                        case 1:
+                            lblH32_02.Text = "0";
+                            break;
+                        default:
+                            break;
+                    }
+                    switch (ScopeCtlPar.ScopeViewMode)
+                    {
+                        case 0: // Waveform Data Viewing Mode
+                            txtH32_11.Text = Convert.ToString(MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+                            cmbZoomY1.Enabled = true;
+                            if(i == 17)
+                                ScopeGraphPar.DisplayY1Interval = 65535;
+                            else if (MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].NameUnit == "")
+                                ScopeGraphPar.DisplayY1Interval = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].DataMax;
+                            else
+                                ScopeGraphPar.DisplayY1Interval = Convert.ToInt32(cmbZoomY1.Text);
+                            Ymax((int)ScopeGraphPar.DisplayY1Interval);
+                            break;
+                        case 1: // FFT mode
+                            MyOscilloscopeData.MyScopeGraphPar.FFT_SampleRate = (MyOscilloscopeData.MyScopeSeriesPar.SubscriberTimerousCH1 * 1000000.0f) / MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod;
+                            cmbZoomY1.Enabled = false;
+                            ScopeGraphPar.DisplayY1Interval = 6000;
+                            ScopeGraphPar.DisplayY1ToPos = 0;
+                            txtH32_11.Text = Convert.ToString(MyOscilloscopeData.MyScopeSeriesPar.SubscriberTimerousCH1);
+                            YmaxFFT((int)ScopeGraphPar.DisplayY1Interval);
+                            break;
+                        case 2:
+                            cmbZoomY1.Enabled = false;
+                            ScopeGraphPar.DisplayY1Interval = 65535;
+                            ScopeGraphPar.DisplayY1ToPos = 0;
+                            txtH32_11.Text = Convert.ToString(MyOscilloscopeData.MyScopeCtlPar.SamplingPeriod);
+                            Ymax((int)ScopeGraphPar.DisplayY1Interval);
+                            break;
+                    }
+                    break;
+                default:
+                    break;
+            }
+
+            i = ScopeCtlPar.Channel[1];
+            index = uDataAbout.ScopeDataSelectConvert(false, i);
+            switch (MyOscilloscopeData.MyScopeCtlPar.DataCHmode)
+            {
+                case 0:  // CH1:16  CH2:16  CH3:16  CH4:16
+                    switch (i)
+                    {
+                        case 0:
+                            lblH32_01.Text = "0";
+                            break;
+                        case 1:
+                            lblH32_03.Text = "0";
+                            break;
+                        case 2:
+                            lblH32_05.Text = "0";
+                            break;
+                        case 3:
+                            lblH32_07.Text = "0";
+                            break;
+                        case 4:
+                            lblH32_08.Text = "0";
+                            break;
+                        default:
+                            break;
+                    }
+                    if (MyOscilloscopeData.MyScopeDataSelect.scopesorce16[index].NameUnit == "")
+                        ScopeGraphPar.DisplayY2Interval = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[index].DataMax;
+                    else
+                        ScopeGraphPar.DisplayY2Interval = Convert.ToInt32(cmbZoomY2.Text);
+                    Ymax((int)ScopeGraphPar.DisplayY2Interval);
+                    break;
+                case 1:     // CH1:32 ------  CH3:16  CH4:16
+                    switch (i)
+                    {
+                        case 0:
+                            lblH32_01.Text = "0";
+                            break;
+                        case 1:
+                            lblH32_03.Text = "0";
+                            break;
+                        case 2:
+                            lblH32_05.Text = "0";
+                            break;
+                        case 3:
+                            lblH32_07.Text = "0";
+                            break;
+                        case 4:
+                            lblH32_09.Text = "0";
+                            break;
+                        default:
+                            break;
+                    }
+                    if (MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].NameUnit == "")
+                        ScopeGraphPar.DisplayY2Interval = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].DataMax;
+                    else
+                        ScopeGraphPar.DisplayY2Interval = Convert.ToInt32(cmbZoomY2.Text);
+                    Ymax((int)ScopeGraphPar.DisplayY2Interval);
+                    break;
+                case 2:     // CH1:32 ------  CH3:32 ------
+                    switch (i)
+                    {
+                        case 0:
+                            lblH32_01.Text = "0";
+                            break;
+                        case 1:
+                            lblH32_03.Text = "0";
+                            break;
+                        default:
+                            break;
+                    }
+                    if (MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].NameUnit == "")
+                        ScopeGraphPar.DisplayY2Interval = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].DataMax;
+                    else
+                        ScopeGraphPar.DisplayY2Interval = Convert.ToInt32(cmbZoomY2.Text);
+                    Ymax((int)ScopeGraphPar.DisplayY2Interval);
+                    break;
+                default:
+                    break;
+            }
+
+            i = ScopeCtlPar.Channel[2];
+            index = uDataAbout.ScopeDataSelectConvert(false, i);
+            switch (MyOscilloscopeData.MyScopeCtlPar.DataCHmode)
+            {
+                case 0:  // CH1:16  CH2:16  CH3:16  CH4:16
+                    switch (i)
+                    {
+                        case 0:
+                            lblH32_06.Text = "0";
+                            break;
+                        case 1:
+                            lblH32_08.Text = "0";
+                            break;
+                        case 2:
+                            break;
+                        case 3:
+                            break;
+                        case 4:
+                            break;
+                        default:
+                            break;
+                    }
+                    break;
+                case 1:     // CH1:32 ------  CH3:16  CH4:16
+                    switch (i)
+                    {
+                        case 0:
+                            lblH32_06.Text = "0";
+                            break;
+                        case 1:
+                            lblH32_08.Text = "0";
+                            break;
+                        case 2:
+                            break;
+                        case 3:
+                            break;
+                        case 4:
+                            break;
+                        default:
+                            break;
+                    }
+                    break;
+                case 2:     // CH1:32 ------  CH3:32 ------
+                    switch (i)
+                    {
+                        case 0:
+                            lblH32_06.Text = "0";
+                            break;
+                        case 1:
+                            lblH32_08.Text = "0";
+                            break;
+                        default:
+                            break;
+                    }
+                    break;
+                default:
+                    break;
+            }
+
+            i = ScopeCtlPar.Channel[3];
+            index = uDataAbout.ScopeDataSelectConvert(false, i);
+            switch (MyOscilloscopeData.MyScopeCtlPar.DataCHmode)
+            {
+                case 0:  // CH1:16  CH2:16  CH3:16  CH4:16
+                    switch (i)
+                    {
+                        case 0:
+                            break;
+                        case 1:
+                            lblH32_08.Text = "0";
+                            break;
+                        case 2:
+                            break;
+                        case 3:
+                            break;
+                        case 4:
+                            break;
+                        default:
+                            break;
+                    }
+                    ScopeGraphPar.DisplayY4ToPos = MyOscilloscopeData.MyScopeDataSelect.scopesorce16[index].DataMin;
+                    break;
+                case 1:     // CH1:32 ------  CH3:16  CH4:16
+                    switch (i)
+                    {
+                        case 0:
+                            break;
+                        case 1:
+                            lblH32_08.Text = "0";
+                            break;
+                        case 2:
+                            break;
+                        case 3:
+                            break;
+                        case 4:
+                            break;
+                        default:
+                            break;
+                    }
+                    ScopeGraphPar.DisplayY4ToPos = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].DataMin;
+                    break;
+                case 2:     // CH1:32 ------  CH3:32 ------
+                    switch (i)
+                    {
+                        case 0:
+                            break;
+                        case 1:
+                            lblH32_08.Text = "0";
+                            break;
+                        default:
+                            break;
+                    }
+                    ScopeGraphPar.DisplayY4ToPos = MyOscilloscopeData.MyScopeDataSelect.scopesorce32[index].DataMin;
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Virtual Oscilloscope Display Compare data (Trigger cursor/less compare group per drawing)
+        /// Needs to show compare only if you are in update mode and click trigger function, otherwise you don't need to show compare
+        /// </summary>
+        private void ScopeDotPlugIn_Compare(ScopeGraphInform ScopeGraphPar)
+        {
+            int lastIndex = ScopeGraphPar.PicPar.BufAryLen - 1;
+            if (MyOscilloscopeData.MyScopeCtlPar.booScopeViewPause == false)
+            {
+                if (ScopeGraphPar.MyChart.Series[4].Points.Count == 4 || ScopeGraphPar.bScopeCompareView == false)
+                {
+                    ScopeGraphPar.MyChart.Series[4].Points.Clear();
+                    ScopeGraphPar.booDataCompare_1.Visible = SeriesChartType.None;
+                    ScopeGraphPar.booDataCompare_2.Visible = SeriesChartType.None;
+                    ScopeGraphPar.MyChart.Series[5].Points.Clear();
+                    ScopeGraphPar.booDataCompare_2.Visible = SeriesChartType.None;
+                    ScopeGraphPar.booDataCompare_1.Visible = SeriesChartType.None;
+                }
+
+                if(!ScopeGraphPar.bScopeCompareView)
+                {
+                    if (ScopeGraphPar.bScopeCompareOn == true && ScopeGraphPar.bScopeCompareOnDrawn == false)
+                    {
+                        ScopeGraphPar.bScopeCompareOnDrawn = true;
+                        ScopeGraphPar.booDataCompare_1.Visible = SeriesChartType.Point;
+                        ScopeGraphPar.booDataCompare_2.Visible = SeriesChartType.Point;
+                        ScopeGraphPar.booDataCompare_1.Points.Clear();
+                        ScopeGraphPar.booDataCompare_2.Points.Clear();
+                        ScopeGraphPar.booDataCompare_1.Color = Color.YellowGreen;
+                        ScopeGraphPar.booDataCompare_2.Color = Color.YellowGreen;
+                        ScopeGraphPar.booDataCompare_1.MarkerSize = ScopeGraphPar.DotSize;
+                        ScopeGraphPar.booDataCompare_2.MarkerSize = ScopeGraphPar.DotSize;
+                        Int32 XMovingAverage_1 = 0;
+                        Int32 XMovingAverage_2 = 0;
+                        for (int i = 0; i < ScopeGraphPar.PicPar.BufAryLen; i++)
+                        {
+                            XMovingAverage_1 += ScopeGraphPar.PicPar.DisY1Data[i];
+                            XMovingAverage_2 += ScopeGraphPar.PicPar.DisY2Data[i];
+                        }
+                        XMovingAverage_1 /= (Int32)(ScopeGraphPar.PicPar.BufAryLen);
+                        XMovingAverage_2 /= (Int32)(ScopeGraphPar.PicPar.BufAryLen);
+
+                        Int32 YMovingAverage = (Int32)(ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Maximum + ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Minimum) / 2;
+                        ScopeGraphPar.PicPar.DisY1Data[lastIndex - 1] = (short)(YMovingAverage + (ScopeGraphPar.PicPar.DisY1Data[lastIndex - 1] - XMovingAverage_1));
+                        ScopeGraphPar.PicPar.DisY2Data[lastIndex - 1] = (short)(YMovingAverage + (ScopeGraphPar.PicPar.DisY2Data[lastIndex - 1] - XMovingAverage_2));
+                        ScopeGraphPar.PicPar.DisY1Data[lastIndex] = (short)(YMovingAverage + (ScopeGraphPar.PicPar.DisY1Data[lastIndex] - XMovingAverage_1));
+                        ScopeGraphPar.PicPar.DisY2Data[lastIndex] = (short)(YMovingAverage + (ScopeGraphPar.PicPar.DisY2Data[lastIndex] - XMovingAverage_2));
+                        for (int i = 1; i <= 4; i++)
+                        {
+                            Double ScopeY1ShowData = 0;
+                            Double ScopeY2ShowData = 0;
+                            ScopeY1ShowData = ScopeGraphPar.PicPar.DisY1Data[lastIndex + 1 - 5 + i];
+                            ScopeY2ShowData = ScopeGraphPar.PicPar.DisY2Data[lastIndex + 1 - 5 + i];
+                            ScopeGraphPar.booDataCompare_1.Points.AddXY(ScopeY1ShowData, i);
+                            ScopeGraphPar.booDataCompare_2.Points.AddXY(ScopeY2ShowData, i);
+                        }
+
+                    }
+                    else if (ScopeGraphPar.booDataCompare_1.Points.Count != 0 && ScopeGraphPar.bScopeCompareOn == false)
+                    {
+                        ScopeGraphPar.bScopeCompareOnDrawn = false;
+                        ScopeGraphPar.booDataCompare_1.Points.Clear();
+                        ScopeGraphPar.booDataCompare_1.Visible = SeriesChartType.None;
+                        ScopeGraphPar.booDataCompare_2.Points.Clear();
+                        ScopeGraphPar.booDataCompare_2.Visible = SeriesChartType.None;
+                    }
+                    if (ScopeGraphPar.bScopeCompareRun == true && ScopeGraphPar.bScopeCompareRunDrawn == false && ScopeGraphPar.booDataCompare_1.Points.Count != 0)
+                    {
+                        ScopeGraphPar.bScopeCompareRunDrawn = true;
+                        ScopeGraphPar.booDataCompare_1.Color = Color.Red;
+                        ScopeGraphPar.booDataCompare_2.Color = Color.Red;
+                        ScopeGraphPar.booDataCompare_1.MarkerSize = ScopeGraphPar.booDataCompare_1.MarkerSize + 5;
+                        ScopeGraphPar.booDataCompare_2.MarkerSize = ScopeGraphPar.booDataCompare_2.MarkerSize + 5;
+                        ScopeGraphPar.booDataCurrent_1.Visible = SeriesChartType.Point;
+                        ScopeGraphPar.booDataCurrent_2.Visible = SeriesChartType.Point;
+                        ScopeGraphPar.booDataCurrent_1.Points.Clear();
+                        ScopeGraphPar.booDataCurrent_2.Points.Clear();
+                        ScopeGraphPar.booDataCurrent_1.Color = Color.Red;
+                        ScopeGraphPar.booDataCurrent_2.Color = Color.Red;
+                        ScopeGraphPar.booDataCurrent_1.MarkerSize = ScopeGraphPar.DotSize;
+                        ScopeGraphPar.booDataCurrent_2.MarkerSize = ScopeGraphPar.DotSize;
+                    }
+                    if (ScopeGraphPar.bScopeCompareRunDrawn == true)
+                    {
+                        Double ScopeY1ShowData = 0;
+                        Double ScopeY2ShowData = 0;
+                        ScopeY1ShowData = ScopeGraphPar.PicPar.DisY1Data[lastIndex - 3];
+                        ScopeY2ShowData = ScopeGraphPar.PicPar.DisY2Data[lastIndex - 3];
+                        ScopeGraphPar.booDataCurrent_1.Points.AddXY(ScopeY1ShowData, 1);
+                        ScopeGraphPar.booDataCurrent_2.Points.AddXY(ScopeY2ShowData, 1);
+                        ScopeY1ShowData = ScopeGraphPar.PicPar.DisY1Data[lastIndex - 2];
+                        ScopeY2ShowData = ScopeGraphPar.PicPar.DisY2Data[lastIndex - 2];
+                        ScopeGraphPar.booDataCurrent_1.Points.AddXY(ScopeY1ShowData, 2);
+                        ScopeGraphPar.booDataCurrent_2.Points.AddXY(ScopeY2ShowData, 2);
+                        ScopeY1ShowData = ScopeGraphPar.PicPar.DisY1Data[lastIndex - 1];
+                        ScopeY2ShowData = ScopeGraphPar.PicPar.DisY2Data[lastIndex - 1];
+                        ScopeGraphPar.booDataCurrent_1.Points.AddXY(ScopeY1ShowData, 3);
+                        ScopeGraphPar.booDataCurrent_2.Points.AddXY(ScopeY2ShowData, 3);
+                        ScopeY1ShowData = ScopeGraphPar.PicPar.DisY1Data[lastIndex];
+                        ScopeY2ShowData = ScopeGraphPar.PicPar.DisY2Data[lastIndex];
+                        ScopeGraphPar.booDataCurrent_1.Points.AddXY(ScopeY1ShowData, 4);
+                        ScopeGraphPar.booDataCurrent_2.Points.AddXY(ScopeY2ShowData, 4);
+                    }
+                }
+                ScopeGraphPar.xNowData = (double)(ScopeGraphPar.PicPar.PicPositionMinX);
+                if (ScopeGraphPar.bScopeCompareRun == false && ScopeGraphPar.bScopeCompareRunDrawn == true)
+                {
+                    ScopeGraphPar.DisplayY1ToPos = (ScopeGraphPar.DisplayY1ToPos >= 500 && ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Maximum >= 500) ? (ScopeGraphPar.DisplayY1ToPos + ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Minimum) / 2 : ScopeGraphPar.DisplayY1ToPos;
+                    ScopeGraphPar.DisplayY2ToPos = (ScopeGraphPar.DisplayY2ToPos >= 500 && ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Maximum >= 500) ? (ScopeGraphPar.DisplayY2ToPos + ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Minimum) / 2 : ScopeGraphPar.DisplayY2ToPos;
+                    ScopeGraphPar.DisplayY1Interval = (ScopeGraphPar.DisplayY1Interval >= 500 && ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Maximum >= 500 && ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Minimum >= 500) ? (int)ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Maximum - (int)ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Minimum : (int)ScopeGraphPar.DisplayY1Interval;
+                    ScopeGraphPar.DisplayY2Interval = (ScopeGraphPar.DisplayY2Interval >= 500 && ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Maximum >= 500 && ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Minimum >= 500) ? (int)ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Maximum - (int)ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Minimum : (int)ScopeGraphPar.DisplayY2Interval;
+                    ScopeGraphPar.booMyScopeDrawPreparedEventFlag = true;
+                    ScopeGraphPar.booMyScopeDrawReadyEventFlag = false;
+                    MyOscilloscopeData.MyScopeCtlPar.booScopeViewPause = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Virtual Oscilloscope draws MyScopeGraphPar data on the drawing interface of MyChart control based on the information provided by MyScopeGraphPar
+        /// </summary>
+        /// <param name="ScopeGraphPar">Graph Parameters</param>
+        /// <param name="ScopeSeriesPar">Series Parameters</param>
+        private void ScopeEventYdata(ScopeGraphInform ScopeGraphPar, ScopeSeriesInform ScopeSeriesPar)
+        {
+            double ScopeY1ShowData = 0;
+            double ScopeY2ShowData = 0;
+            double ScopeY3ShowData = 0;
+
+            bool bDrawSitun;
+            switch (ScopeGraphPar.bScopeDrawDataViewState)
+            {
+                case 0://DataView Mode
+                    bDrawSitun = true;
+                    break;
+                case 1://FFT Mode
+                    bDrawSitun = false;
+                    break;
+                default:
+                    bDrawSitun = true;
+                    break;
+            }
+
+            ScopeGraphPar.CalculationParFlag = false;
+            lock (ScopeGraphPar.Locker)
+            {
+                for (int i = MyDataPointCounts * ScopeGraphPar.PicPar.GroupLen + ScopeGraphPar.PicPar.Start_interval; i <
+                    (MyDataPointCounts + 1) * ScopeGraphPar.PicPar.GroupLen + ScopeGraphPar.PicPar.Start_interval; i++)
+                {
+                    //Then: Shown in area calculation
+                    ScopeY1ShowData = ScopeGraphPar.PicPar.DisY1Data[i];
+                    ScopeY2ShowData = ScopeGraphPar.PicPar.DisY2Data[i];
+                    ScopeY3ShowData = ScopeGraphPar.PicPar.DisY4Data[i];
+                    if (ScopeGraphPar.StepX == 0)
+                        ScopeGraphPar.xNowData = (i) * ScopeGraphPar.DotMargin;
+                    else
+                        ScopeGraphPar.xNowData = ScopeGraphPar.PicPar.PicPositionMinX + (i) * ScopeGraphPar.StepX;
+
+                    if (bDrawSitun)
+                    {
+                        //Displays valid data over YMin&YMax
+                        if (ScopeY1ShowData > ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Maximum )
+                            ScopeY1ShowData = ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Maximum;
+
+                        if (ScopeY1ShowData < ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Minimum )
+                            ScopeY1ShowData = ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Minimum;
+
+                        if (ScopeY2ShowData > ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Maximum)
+                            ScopeY2ShowData = ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Maximum;
+
+                        if (ScopeY2ShowData < ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Minimum )
+                            ScopeY2ShowData = ScopeGraphPar.MyChart.ChartAreas[0].Axes[2].Minimum;
+
+                        if (ScopeY3ShowData > ScopeGraphPar.MyChart.ChartAreas[0].Axes[3].Maximum)
+                            ScopeY3ShowData = ScopeGraphPar.MyChart.ChartAreas[0].Axes[3].Maximum;
+
+                        if (ScopeY3ShowData < ScopeGraphPar.MyChart.ChartAreas[0].Axes[3].Minimum)
+                            ScopeY3ShowData = ScopeGraphPar.MyChart.ChartAreas[0].Axes[3].Minimum;
+
+                        if (ScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Maximum>500)
+                        {
+                            if (i % 32 == 0)
+                                ScopeGraphPar.MyChart.Series[0].Points.AddXY(ScopeGraphPar.xNowData, ScopeY1ShowData);
+                            if(ScopeGraphPar.SetVisbleY2Count == 4 )
+                                ScopeGraphPar.MyChart.Series[1].Points.AddXY(ScopeGraphPar.xNowData, ScopeY2ShowData);
+                            if (ScopeGraphPar.SetVisbleY3Count == 4)
+                                ScopeGraphPar.MyChart.Series[2].Points.AddXY(ScopeGraphPar.xNowData, ScopeY3ShowData);
+                        }
+                        else
+                        {
+                            ScopeGraphPar.MyChart.Series[0].Points.AddXY(ScopeGraphPar.xNowData, ScopeY1ShowData);
+                            ScopeGraphPar.MyChart.Series[1].Points.AddXY(ScopeGraphPar.xNowData, ScopeY2ShowData);
+                            ScopeGraphPar.MyChart.Series[2].Points.AddXY(ScopeGraphPar.xNowData, ScopeY3ShowData);
+                        }
+                    }
+                    else
+                    {
+                        //Displays valid data over YMin&YMax
+                        if (ScopeY2ShowData > ScopeGraphPar.MyChart.ChartAreas[0].Axes[0].Maximum )
+                            ScopeY2ShowData = ScopeGraphPar.MyChart.ChartAreas[0].Axes[0].Maximum;
+
+                        if (ScopeY1ShowData < ScopeGraphPar.MyChart.ChartAreas[0].Axes[0].Minimum )
+                            ScopeY1ShowData = ScopeGraphPar.MyChart.ChartAreas[0].Axes[0].Minimum;
+                    }
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Sets the maximum of the channel 1 Y axis
+        /// </summary>
+        /// <param name="Y1">Maximum of the Y axis</param>
+        private void Ymax(int Y1)
+        {
+            ScopeGraphInform ScopeGraphPar = MyOscilloscopeData.MyScopeGraphPar;
+            
+            MyChart.ChartAreas[0].AxisY.Maximum = Y1;
+            
+            ScopeGraphPar.DisplayY1Interval = Y1;            
+        }
+
+        private void Ymax(int Y1, int Y2)
+        {
+            ScopeGraphInform ScopeGraphPar = MyOscilloscopeData.MyScopeGraphPar;
+            
+            MyChart.ChartAreas[0].AxisY.Maximum = Y1;
+            MyChart.ChartAreas[1].AxisY.Maximum = Y2;
+            
+            ScopeGraphPar.DisplayY1Interval = Y1;
+            ScopeGraphPar.DisplayY2Interval = Y2;
+        }
+
+        private void Ymax(int Y1, int Y2, int Y3)
+        {
+            ScopeGraphInform ScopeGraphPar = MyOscilloscopeData.MyScopeGraphPar;
+
+            MyChart.ChartAreas[0].AxisY.Maximum = Y1;
+            MyChart.ChartAreas[1].AxisY.Maximum = Y2;
+            MyChart.ChartAreas[2].AxisY.Maximum = Y3;
+            
+            ScopeGraphPar.DisplayY1Interval = Y1;
+            ScopeGraphPar.DisplayY2Interval = Y2;
+        }
+
+        private void YmaxFFT(int Y1)
+        {
+            MyChart.ChartAreas[0].AxisY.Maximum = 1500;
+
+            Series series = MyChart.Series[0];
+
+            data.datay1 valad_y1 = Core.Command.Command_3C10.calcpeakpara(series);
+            progressBar1.Value = (int)Math.Min(MyChart.ChartAreas[0].AxisY.Maximum, valad_y1.valad);
+        }
+
+        #endregion
+
+        #region Virtual Oscilloscope---File and Save related operations
+
+        /// <summary>
+        /// Save the current view file as an image
+        /// </summary>
+        private void RecordSaveFileOfPicture(ScopeSaveRecord ScopeSaveRecordPar)
+        {
+            if (Directory.Exists(LocalFileDir + "Visual_Analog_Display_Picture") == false)
+            {
+                Directory.CreateDirectory(LocalFileDir + "Visual_Analog_Display_Picture");
+            }
+
+            //Draw the bitmap directly as an image and output it as a file .pic
+            MyOscilloscopeData.ScopeSaveRecordPar.PicName = LocalFileDir + "Visual_Analog_Display_Picture\\" + @uDataConvert.CurTime1() + ".pic";
+            MyChart.SaveImage(MyOscilloscopeData.ScopeSaveRecordPar.PicName, ChartImageFormat.Bmp);
+            UiOperate.DisplayOperate(DisplayOperateType.disableAfterItemEnd, MessageRAWData.Picture_saved, null);            
+        }
+
+        public void RecordSaveFile(ScopeGraphInform ScopeGraphPar, ScopeCtlPar ScopeCtlPar, ScopeSaveRecord ScopeSaveRecordPar)
+        {
+            if (Directory.Exists(LocalFileDir + "History_Array_Data") == false)
+            {
+                Directory.CreateDirectory(LocalFileDir + "History_Array_Data");
+            }
+            if (File.Exists(ScopeSaveRecordPar.HistoryFilePath.ToString()))
+            {
+                ScopeSaveRecordPar.HistoryFilePath.Delete();
+            }
+
+            ScopeSaveRecordPar.HistoryFilePath = new FileInfo(LocalFileDir + "History_Array_Data\\" + ScopeSaveRecordPar.ScopeFileName + ".his");
+            FileStream HistoryFile = ScopeSaveRecordPar.HistoryFilePath.Create();
+            BinaryWriter HistoryWriter = new BinaryWriter(HistoryFile);
+
+            int i;
+            for (i = 0; i < 4; i++)
+            {
+                HistoryWriter.Write(ScopeCtlPar.ScopeView[i]);
+            }
+            HistoryWriter.Write(ScopeCtlPar.ScopeViewMode);
+            HistoryWriter.Write(ScopeCtlPar.DataCHmode);
+            HistoryWriter.Write(ScopeCtlPar.Channel[0]);
+            HistoryWriter.Write(ScopeCtlPar.Channel[1]);
+            HistoryWriter.Write(ScopeCtlPar.Channel[2]);
+            HistoryWriter.Write(ScopeCtlPar.Channel[3]);
+            HistoryWriter.Write(ScopeCtlPar.SamplingPeriod);
+            for (int j = 0; j < 512; j++)
+            {
+                HistoryWriter.Write(ScopeGraphPar.PicPar.DisY1Data[j]);
+                HistoryWriter.Write(ScopeGraphPar.PicPar.DisY2Data[j]);
+                HistoryWriter.Write(ScopeGraphPar.PicPar.DisY4Data[j]);
+            }
+
+            HistoryWriter.Close();
+            HistoryFile.Close();
+            HistoryFile.Dispose();
+            UiOperate.DisplayOperate(DisplayOperateType.disableAfterItemEnd, MessageRAWData.Record_saved, null);            
+        }
+
+        #endregion
+
+        #region Dragging events
+        private void frmOscilloscope_Load(object sender, EventArgs e)
+        {
+            InitScopeParameter();
+            //Set the default startup state selection
+            for(int i=1;i<5;i++)
+            {
+                GetSelecteSerieScopeId(MyOscilloscopeData.MyScopeCtlPar, i, 9);
+            }
+
+            //First, preset the value of X, followed by the chat click on the point of the mouse to mark cursor
+            MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMaxX = 512;
+            MyOscilloscopeData.MyScopeGraphPar.MyChart.ChartAreas[0].Axes[0].Maximum = 512;
+            MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinY1 = 0;
+            MyOscilloscopeData.MyScopeGraphPar.MyChart.ChartAreas[0].Axes[1].Minimum = 0;
+            MyOscilloscopeData.MyScopeGraphPar.PicPar.PicPositionMinX = 0;
+            MyOscilloscopeData.MyScopeGraphPar.MyChart.ChartAreas[0].Axes[0].Minimum = 0;
+
+            btnScopeFFT.Visible = false;
+            btnCloseFFT.Visible = false;
+            panel_TriggerWaiting.Visible = false;
+            progressBar1.Visible = false;
+
+            if (OSCILLOSCOPE_ALIVE_CHANGED != null)
+            {
+                OSCILLOSCOPE_ALIVE_CHANGED(this, MyOscilloscopeData.MyScopeCtlPar.ScopeViewMode, false, 0);
+            } 
+        }
+
+        //Stop reading thread first
+        private void frmOscilloscope_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.TopMost = false;
+
+            if (ABThreadhStatus.OscilloscopeABThreadhAsyncWhileFlag == true)
+                ABThreadhStatus.OscilloscopeABThreadhAsyncWhileFlag = false;
+            if (BBThreadhStatus.OscilloscopeBBThreadhAsyncWhileFlag == true)
+                BBThreadhStatus.OscilloscopeBBThreadhAsyncWhileFlag = false;
+
+            if (OSCILLOSCOPE_ALIVE_CHANGED != null)
+            {
+                OSCILLOSCOPE_ALIVE_CHANGED(this, MyOscilloscopeData.MyScopeCtlPar.ScopeViewMode, false, 0);
+            }
+        }
+        #endregion 
+#endif
+
+        #region Windows Form Designer generated code
+
+#if REPEATED_FIELDS // declared in the other pieces of frmOscilloscope
+        private System.ComponentModel.IContainer components = null;
+#endif
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1195,5 +3055,64 @@ namespace ServoDriveEN
             this.ResumeLayout(false);
 
         }
+#if REPEATED_FIELDS // declared in the other pieces of frmOscilloscope
+
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.GroupBox groupBox10;
+        private CCWin.SkinControl.SkinButton btnDisDisCursor;
+        private CCWin.SkinControl.SkinButton btnZoomOut;
+        private CCWin.SkinControl.SkinButton btnZoomIn;
+        private CCWin.SkinControl.SkinButton btnDisCoordinate;
+        private CCWin.SkinControl.SkinButton btnScopeFFT;
+        private CCWin.SkinControl.SkinButton btnScopeCompareOff;
+        private CCWin.SkinControl.SkinButton btnSaveFile;
+        private CCWin.SkinControl.SkinButton btnScopeCompareOn;
+        private CCWin.SkinControl.SkinButton btnOpenFile;
+        private CCWin.SkinControl.SkinButton btnCloseFFT;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private CCWin.SkinControl.SkinButton btnTriggerCondSet;
+        private CCWin.SkinControl.SkinButton btnStartTrigger;
+        private CCWin.SkinControl.SkinButton btnStartContinuity;
+        private System.Windows.Forms.GroupBox groupBox5;
+        private System.Windows.Forms.Label lblH32_09;
+        private System.Windows.Forms.TextBox txtH32_11;
+        private System.Windows.Forms.GroupBox groupBox9;
+        private CCWin.SkinControl.SkinButton btnRecoverY2;
+        private System.Windows.Forms.ComboBox cmbViewCh3;
+        private System.Windows.Forms.ComboBox cmbZoomY2;
+        private CCWin.SkinControl.SkinButton btnDisplaySeries4;
+        private CCWin.SkinControl.SkinButton btnUpY2;
+        private CCWin.SkinControl.SkinButton btnDisplaySeries3;
+        private CCWin.SkinControl.SkinButton btnDownY2;
+        private System.Windows.Forms.ComboBox cmbViewCh4;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private CCWin.SkinControl.SkinButton btnRecoverY1;
+        private System.Windows.Forms.ComboBox cmbZoomY1;
+        private CCWin.SkinControl.SkinButton btnUpY;
+        private CCWin.SkinControl.SkinButton btnDownY;
+        private CCWin.SkinControl.SkinButton btnDisplaySeries2;
+        private CCWin.SkinControl.SkinButton btnDisplaySeries1;
+        private System.Windows.Forms.ComboBox cmbViewCh1;
+        private System.Windows.Forms.ComboBox cmbViewCh2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.ComboBox cmbCHMODE;
+        private CCWin.SkinControl.SkinButton btnTorque;
+        private CCWin.SkinControl.SkinButton btnLocation;
+        private CCWin.SkinControl.SkinButton btnSpeed;
+        private System.Windows.Forms.Label lblModeInfo;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label lblDisXY;
+        private System.Windows.Forms.Panel panel_TriggerWaiting;
+        private CCWin.SkinControl.SkinProgressIndicator skinProgress;
+        private System.Windows.Forms.Label lblScopeViewStatus;
+        private System.Windows.Forms.DataVisualization.Charting.Chart MyChart;
+        private System.Windows.Forms.ToolTip toolTip1;
+
+#endif
+        #endregion
     }
 }
