@@ -222,9 +222,20 @@ namespace Tests
                 ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0x0414, 320);
                 UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditRead"].Index, row));
                 Assert.True(UI.Until(() => "320".Equals(grid.Rows[row].Cells["CurValue"].Value?.ToString())), UI.TakeMessages());
-                grid.Rows[row].Cells["CurValue"].Value = "450";
+                UI.EditCell(frm, grid, row, 3).Text = "450";
+                grid.EndEdit();
                 UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditWrite"].Index, row));
                 Assert.True(UI.Until(() => link.Drive[0x0414] == 450), UI.TakeMessages());
+                Assert.True(grid.Rows[row].Cells[3].ReadOnly);                      // only the double-clicked cell, only while edited
+
+                UI.Call(frm, "LoadGroupParamsData", "P00组 基本控制参数");               // option parameters: a combo box in the value's place
+                UI.Until(() => false, 300);                                                   // as the user waits for the values' colours
+                row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PId"].Value.ToString() == "P00-11").Index;
+                ((ComboBox)UI.EditCell(frm, grid, row, 3)).SelectedValue = "2";
+                grid.EndEdit();
+                Assert.Equal(grid.Columns.Count, grid.Rows[row].Cells.Count);              // replaced where it stands
+                UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditWrite"].Index, row));
+                Assert.True(UI.Until(() => link.Drive[0x000B] == 2), UI.TakeMessages());
                 frm.Close();
             }
         }
@@ -247,6 +258,10 @@ namespace Tests
                 grid.Rows[0].Cells["Select"].Value = true;
                 UI.Call(frm, "btnWriteParameters_Click");
                 Assert.True(UI.Until(() => link.Drive[0x0232] == 325), UI.TakeMessages() + link.Drive[0x0232]);
+                UI.EditCell(frm, grid, 0, 3).Text = "4.5";                         // typed by hand
+                grid.EndEdit();
+                UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditWrite"].Index, 0));
+                Assert.True(UI.Until(() => link.Drive[0x0232] == 450), UI.TakeMessages() + link.Drive[0x0232]);
                 frm.Close();
             }
         }

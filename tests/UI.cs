@@ -63,6 +63,15 @@ namespace Tests
             }
         }
 
+        /// <summary>Double-clicks a grid cell as the user does (the form's handler), then begins its edit: the editor, or null where the cell refuses it.</summary>
+        public static Control EditCell(object form, DataGridView grid, int row, int column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Call(form, "dgvSysParam_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            return grid.IsCurrentCellInEditMode || grid.BeginEdit(true) ? grid.EditingControl : null;
+        }
+
         /// <summary>Pumps the message loop until the condition holds or the time runs out.</summary>
         public static bool Until(Func<bool> condition, int milliseconds = 10000)
         {

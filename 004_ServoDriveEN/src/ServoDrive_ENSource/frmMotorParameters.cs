@@ -168,6 +168,11 @@ namespace ServoDriveEN
                     dgvSysParam.Columns[12].ReadOnly = true;
                     dgvSysParam.Columns[13].ReadOnly = true;
                     dgvSysParam.Columns[14].ReadOnly = false;
+                    if (Type.GetType("Mono.Runtime") != null) //Mono edits no cell of a read-only column: there the cells are read-only one by one
+                    {
+                        dgvSysParam.Columns[3].ReadOnly = false;
+                        foreach (DataGridViewRow row in dgvSysParam.Rows) row.Cells[3].ReadOnly = true;
+                    }
 
                     dgvSysParam.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     dgvSysParam.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -484,6 +489,7 @@ namespace ServoDriveEN
                         if (olSelects.Count > 0)
                         {
                             dgvSysParam.Rows[e.RowIndex].Cells[e.ColumnIndex] = dgvbc;
+                            if (Type.GetType("Mono.Runtime") != null) dgvSysParam.Rows[e.RowIndex].Cells.RemoveAt(e.ColumnIndex + 1); //Mono's indexer inserts: remove the old cell
                         }
                     }
                     dgvSysParam.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly = false;

@@ -571,6 +571,11 @@ namespace ServoDrive
                     this.dgvSysParam.Columns[12].ReadOnly = true;
                     this.dgvSysParam.Columns[13].ReadOnly = false;
                     this.dgvSysParam.Columns[14].ReadOnly = false;
+                    if (Type.GetType("Mono.Runtime") != null) //Mono不允许编辑只读列中的单元格：改为逐个单元格只读
+                    {
+                        this.dgvSysParam.Columns[3].ReadOnly = false;
+                        foreach (DataGridViewRow row in this.dgvSysParam.Rows) row.Cells[3].ReadOnly = true;
+                    }
 
                     this.dgvSysParam.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     this.dgvSysParam.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -1314,6 +1319,7 @@ namespace ServoDrive
                                     if (listSelect.Count > 0)
                                     {
                                         dgvSysParam.Rows[e.RowIndex].Cells[e.ColumnIndex] = cb;
+                                        if (Type.GetType("Mono.Runtime") != null) dgvSysParam.Rows[e.RowIndex].Cells.RemoveAt(e.ColumnIndex + 1); //Mono的索引器为插入：移除原单元格
                                     }
                                 }
                                 dgvSysParam.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly = false;
