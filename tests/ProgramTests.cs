@@ -96,15 +96,27 @@ namespace Tests
         public void SystemTime_SetsAndReadsTheDriveClock()
         {
             using (DriveLink link = new DriveLink(false))
-            using (frmSysTime frm = new frmSysTime())
+            using (frmMain main = new frmMain())
             {
                 Connected(false);
-                frm.Show();
-                UI.Get<DateTimePicker>(frm, "dtpTime").Value = new DateTime(2030, 5, 6, 7, 8, 9);
-                UI.Call(frm, "btnSet_Click");
+                frmSysTime frm = null;
+                string shown = null;
+                Timer user = new Timer { Interval = 100 };
+                user.Tick += (s, e) =>
+                {
+                    if ((frm = (frmSysTime)Application.OpenForms["frmSysTime"]) == null) return;
+                    user.Stop();
+                    UI.Get<DateTimePicker>(frm, "dtpTime").Value = new DateTime(2030, 5, 6, 7, 8, 9);
+                    UI.Call(frm, "btnSet_Click");
+                    shown = UI.Get<Label>(frm, "lblDeviceTime").Text;
+                    frm.Close();
+                };
+                user.Start();
+                UI.Call(main, "tsmItemSysTime_Click");                  // modal, as from the menu
                 Assert.Equal(2030, link.Drive[0]);
                 Assert.Equal(5, link.Drive[1]);
-                Assert.StartsWith("2030-05-06 07:08", UI.Get<Label>(frm, "lblDeviceTime").Text);
+                Assert.StartsWith("2030-05-06 07:08", shown);
+                Assert.True(frm.IsDisposed);                            // left to its finalizer, it kills Mono at exit
             }
         }
 

@@ -1615,6 +1615,7 @@ namespace ServoDrive
             frmSysTime from = new frmSysTime();
             from.StartPosition = FormStartPosition.CenterScreen;
             from.ShowDialog();
+            from.Dispose();
         }
         /// <summary>
         /// 风机水泵调试
