@@ -78,7 +78,7 @@ namespace ServoDrive
             this.label4.Size = new System.Drawing.Size(80, 22);
             this.label4.Text = "停止位：";
             this.cmbStopBits.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbStopBits.Items.AddRange(new object[] { "One", "OnePointFive", "Two" });
+            this.cmbStopBits.Items.AddRange(new object[] { "1", "1.5", "2" });
             this.cmbStopBits.Location = new System.Drawing.Point(106, 122);
             this.cmbStopBits.Name = "cmbStopBits";
             this.cmbStopBits.Size = new System.Drawing.Size(180, 23);

@@ -24,7 +24,7 @@ namespace ServoDrive
             cmbCom.Text = GlobalVar.mbsCom;
             cmbBaudRate.Text = GlobalVar.mbsBaudRate.ToString();
             cmbDataBits.Text = GlobalVar.mbsDataBits.ToString();
-            cmbStopBits.Text = GlobalVar.mbsStopBits.ToString();
+            cmbStopBits.Text = GlobalVar.mbsStopBits == StopBits.OnePointFive ? "1.5" : ((int)GlobalVar.mbsStopBits).ToString();
             cmbParity.Text = GlobalVar.mbsParity.ToString();
             cmbAddr.Text = GlobalVar.SlaveAddress.ToString();
         }
