@@ -62,15 +62,17 @@ namespace Tests
         public void MainDebugPage_MonitorsTheDriveWhileShown()
         {
             using (DriveLink link = new DriveLink(true))
-            using (Form host = new Form())
+            using (FanPumpDebug frm = new FanPumpDebug())
             {
-                UC_Fan0_MainDebug page = Page(host, new UC_Fan0_MainDebug());
-                ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0x2000, 1);
-                page.StartMonitor();
-                Assert.True(GlobalVar.bDebugMonitor);
+                Page<UserControl>(frm, null);                                  // the form makes its own pages
+                UI.Call(frm, "btnFun2_Sleep_Click");                    // another page, then back to the main one
+                UI.Call(frm, "btnFun0Main_Click");
+                UC_Fan0_MainDebug page = UI.Get<UC_Fan0_MainDebug>(frm, "ucFun0Main");
                 Label state = (Label)page.Controls.Find("lblValue0", true).Single();
                 Label freq = (Label)page.Controls.Find("lblValue2", true).Single();
-                Assert.True(UI.Until(() => state.Text == "正转运行"), state.Text);
+                Assert.True(UI.Until(() => state.Text == "停机"), state.Text);
+                ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0x2000, 1);
+                Assert.True(UI.Until(() => state.Text == "正转运行"), state.Text);  // still refreshing
                 Assert.Equal("50.00", freq.Text);
                 page.StopMonitor();
                 Assert.False(GlobalVar.bDebugMonitor);

@@ -39,7 +39,7 @@ namespace ServoDrive
             ucMeter1.TextLocation = UserControls.MeterTextLocation.Top;
             Controls.Add(gbMonitor);
             Controls.Add(ucMeter1);
-            updateTimer.AutoReset = false;
+            updateTimer.AutoReset = true;
             updateTimer.Elapsed += OnUpdateTimer;
         }
 
@@ -58,10 +58,6 @@ namespace ServoDrive
         private void OnUpdateTimer(object sender, System.Timers.ElapsedEventArgs e)
         {
             GetMonitorData();
-            if (GlobalVar.bDebugMonitor && !IsDisposed)
-            {
-                updateTimer.Enabled = true;
-            }
         }
 
         private void GetMonitorData()
