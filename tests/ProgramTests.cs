@@ -151,6 +151,9 @@ namespace Tests
                     Assert.True(UI.Until(() => ModbusCom.ModbusCtrl.Instance.GetVFDDeviceStatusData()?[1] == 1, 5000));
                     UI.Call(frm, "btnStopDec_Click");
                     Assert.True(UI.Until(() => ModbusCom.ModbusCtrl.Instance.GetVFDDeviceStatusData()?[1] == 3, 5000));
+                    UI.Get<TextBox>(frm, "txtSetFrequency").Text = "35.55";             // 3554.99… in a double
+                    UI.Call(frm, "btnFreqSet_Click");
+                    Assert.True(UI.Until(() => link.Drive[0xF008] == 3555, 5000), link.Drive[0xF008].ToString());
                 }
             }
         }

@@ -787,7 +787,7 @@ namespace ServoDrive
                     this.txtSetFrequency.Focus(); return;
                 }
                 double frq = Convert.ToDouble(this.txtSetFrequency.Text.Trim());
-                ushort us_frq = GlobalVar.VFD_P022_HZ == 1 ? (ushort)(frq * 10) : (ushort)(frq * 100);
+                ushort us_frq = GlobalVar.VFD_P022_HZ == 1 ? (ushort)Math.Round(frq * 10) : (ushort)Math.Round(frq * 100);
                 if (frq > 500)
                 {
                     MessageBox.Show("变频器后台频率设定值超出范围（0~500.00Hz）！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
