@@ -41,12 +41,14 @@ namespace Tests
             using (new Closing(frm))
             {
                 Chart chart = UI.Get<Chart>(frm, "MyChart");
+                UI.Call(frm, "btnSpeed_Click");                                 // the speed preset: its signals by their numbers
+                Assert.Equal(new[] { "速度指令(rpm)", "速度反馈(rpm)", "转矩指令(%)", "相电流(A)" }, Enumerable.Range(1, 4).Select(ch => UI.Get<ComboBox>(frm, "cmbViewCh" + ch).Text));
                 UI.Call(frm, "btnStartTrigger_Click");
                 Assert.True(UI.Until(() => chart.Series[0].Points.Count >= 1024 && chart.Series[3].Points.Count >= 1024, 30000), UI.TakeMessages());
-                Assert.Equal(0x8182, link.Drive[0x320C]);
-                // the stand-in's sine on signal n has amplitude 500·n, shown in the channel's unit (coefficients 1, 1, 0.1, 0.01)
+                Assert.Equal(0x8384, link.Drive[0x320C]);
+                // the stand-in's sine on signal n has amplitude 500·(n + 1), shown in the channel's unit (coefficients 1, 1, 0.1, 0.01)
                 double[] peaks = chart.Series.Take(4).Select(s => s.Points.Max(p => p.YValues[0])).ToArray();
-                Assert.All(new[] { 500.0, 1000.0, 150.0, 20.0 }.Zip(peaks, (want, got) => Math.Abs(got - want) / want), d => Assert.True(d < 0.02, string.Join(",", peaks)));
+                Assert.All(new[] { 2000.0, 2500.0, 350.0, 40.0 }.Zip(peaks, (want, got) => Math.Abs(got - want) / want), d => Assert.True(d < 0.02, string.Join(",", peaks)));
             }
         }
 
