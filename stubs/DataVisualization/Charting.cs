@@ -116,8 +116,22 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string ToolTip { get; set; }
     }
 
+    /// <summary>The strip lines of an axis: adding or removing one (the cursors move so) repaints the chart.</summary>
     public class StripLinesCollection : Collection<StripLine>
     {
+        internal Axis Owner;
+
+        protected override void InsertItem(int index, StripLine item)
+        {
+            base.InsertItem(index, item);
+            Owner?.Invalidate();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Owner?.Invalidate();
+        }
     }
 
     public class Axis
@@ -126,12 +140,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
         internal bool Vertical;
         internal RectangleF Plot;
         private double minimum = double.NaN, maximum = double.NaN;
+        internal Tuple<double, double> Range;       // the range of its series, worked out once for a paint
 
         internal Axis(ChartArea area, bool vertical)
         {
             Area = area;
             Vertical = vertical;
             ScaleView = new AxisScaleView(this);
+            StripLines = new StripLinesCollection { Owner = this };
         }
 
         public AxisEnabled Enabled { get; set; }
@@ -152,18 +168,18 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public TickMark MinorTickMark { get; } = new TickMark { Enabled = false };
         public LabelStyle LabelStyle { get; set; } = new LabelStyle();
         public AxisScaleView ScaleView { get; }
-        public StripLinesCollection StripLines { get; } = new StripLinesCollection();
+        public StripLinesCollection StripLines { get; }
 
         /// <summary>The axis' lowest value: the one set, else the lowest of its series.</summary>
         public double Minimum
         {
-            get { return double.IsNaN(minimum) ? AutoRange().Item1 : minimum; }
+            get { return double.IsNaN(minimum) ? (Range ?? AutoRange()).Item1 : minimum; }
             set { minimum = value; Invalidate(); }
         }
 
         public double Maximum
         {
-            get { return double.IsNaN(maximum) ? AutoRange().Item2 : maximum; }
+            get { return double.IsNaN(maximum) ? (Range ?? AutoRange()).Item2 : maximum; }
             set { maximum = value; Invalidate(); }
         }
 
@@ -172,7 +188,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Area?.Chart?.Invalidate();
         }
 
-        private Tuple<double, double> AutoRange()
+        internal Tuple<double, double> AutoRange()
         {
             IEnumerable<double> values = Area?.Chart == null ? Enumerable.Empty<double>() : Area.Chart.Series
                 .Where(s => s.Enabled && s.ChartArea == Area.Name && s.Points.Count > 0 && (!Vertical || (s.YAxisType == AxisType.Secondary) == (this == Area.AxisY2)))
@@ -520,6 +536,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             foreach (Axis axis in new[] { area.AxisX, area.AxisY, area.AxisY2 })
             {
                 axis.Plot = r;
+                axis.Range = axis.AutoRange();
             }
             using (Brush back = new SolidBrush(area.BackColor == Color.Transparent ? BackColor : area.BackColor))
             {
@@ -573,6 +590,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     g.DrawString(Titles[0].Text, Titles[0].Font ?? Font, brush, r.Left, 4);
                 }
             }
+            area.AxisX.Range = area.AxisY.Range = area.AxisY2.Range = null;
         }
 
         private void DrawAxis(Graphics g, Axis axis, RectangleF r)
