@@ -246,11 +246,21 @@ namespace Tests
                 UI.Call(frm, "LoadGroupParamsData", "P00组 基本控制参数");               // option parameters: a combo box in the value's place
                 UI.Until(() => false, 300);                                                   // as the user waits for the values' colours
                 row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PId"].Value.ToString() == "P00-11").Index;
-                ((ComboBox)UI.EditCell(frm, grid, row, 3)).SelectedValue = "2";
+                ((ComboBox)UI.EditCell(frm, grid, row, 3)).SelectedIndex = 2;                // 转矩模式
                 grid.EndEdit();
-                Assert.Equal(grid.Columns.Count, grid.Rows[row].Cells.Count);              // replaced where it stands
                 UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditWrite"].Index, row));
                 Assert.True(UI.Until(() => link.Drive[0x000B] == 2), UI.TakeMessages());
+                UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditRead"].Index, row));
+                Assert.True(UI.Until(() => grid.Rows[row].Cells[3] is DataGridViewTextBoxCell && "转矩模式".Equals(grid.Rows[row].Cells[3].Value)), UI.TakeMessages());
+                Control editor = UI.EditCell(frm, grid, row, 3);
+                Assert.Equal("转矩模式", editor.Text);                                       // the next edit opens on it
+                Message esc = Message.Create(editor.Handle, 0x0100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                editor.PreProcessMessage(ref esc);
+                Assert.True(UI.Until(() => grid.Rows[row].Cells[3] is DataGridViewTextBoxCell), "Esc left " + grid.Rows[row].Cells[3]);
+                ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister(0x000B, 0);
+                UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditWrite"].Index, row));
+                Assert.True(UI.Until(() => link.Drive[0x000B] == 2), UI.TakeMessages());
+                Assert.Equal(grid.Columns.Count, grid.Rows[row].Cells.Count);              // replaced where it stands
                 frm.Close();
             }
         }

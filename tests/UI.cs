@@ -68,7 +68,6 @@ namespace Tests
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
             Call(form, "dgvSysParam_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
-            grid.CurrentCell = grid.Rows[row].Cells[column];
             return grid.IsCurrentCellInEditMode || grid.BeginEdit(true) ? grid.EditingControl : null;
         }
 

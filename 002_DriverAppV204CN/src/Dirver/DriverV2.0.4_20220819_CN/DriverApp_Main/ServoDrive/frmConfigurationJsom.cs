@@ -1316,10 +1316,21 @@ namespace ServoDrive
                                             }
                                         }
                                     }
+                                    if (Type.GetType("Mono.Runtime") != null) //Mono的组合框单元格不按ValueMember/DisplayMember换算：项和值都用选项名称
+                                    {
+                                        cb.DataSource = null;
+                                        cb.Items.AddRange(listSelect.Select(s => s.Description).ToArray());
+                                        OlSelects current = listSelect.Find(s => s.SValue == Convert.ToString(dgvSysParam.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+                                        if (current != null) dgvSysParam.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = current.Description; //Mono中单元格的值即绑定行的值
+                                    }
                                     if (listSelect.Count > 0)
                                     {
                                         dgvSysParam.Rows[e.RowIndex].Cells[e.ColumnIndex] = cb;
-                                        if (Type.GetType("Mono.Runtime") != null) dgvSysParam.Rows[e.RowIndex].Cells.RemoveAt(e.ColumnIndex + 1); //Mono的索引器为插入：移除原单元格
+                                        if (Type.GetType("Mono.Runtime") != null) //Mono的索引器为插入：移除原单元格；当前单元格仍是原单元格：改为新单元格，开始编辑
+                                        {
+                                            dgvSysParam.Rows[e.RowIndex].Cells.RemoveAt(e.ColumnIndex + 1);
+                                            dgvSysParam.CurrentCell = cb;
+                                        }
                                     }
                                 }
                                 dgvSysParam.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly = false;
@@ -1359,10 +1370,15 @@ namespace ServoDrive
                             {
                                 string PId = dgvSysParam.Rows[e.RowIndex].Cells["PId"].Value.ToString();
                                 string strValue = dgvSysParam.Rows[e.RowIndex].Cells["CurValue"].Value.ToString().Trim();
-                                OlSelects select = GlobalVar.ListAllOlSelects.FindAll(s => s.PId == PId).Find(s => s.SValue == strValue);
+                                OlSelects select = GlobalVar.ListAllOlSelects.FindAll(s => s.PId == PId).Find(s => s.SValue == strValue || Type.GetType("Mono.Runtime") != null && s.Description == strValue); //Mono提交的是选项名称
                                 if (select != null) //选项值存在
                                 {
                                     dgvSysParam.Rows[e.RowIndex].Cells["CurValue"] = new DataGridViewTextBoxCell();
+                                    if (Type.GetType("Mono.Runtime") != null) //Mono的索引器为插入：移除原单元格；该列不是只读：新单元格设为只读
+                                    {
+                                        dgvSysParam.Rows[e.RowIndex].Cells.RemoveAt(e.ColumnIndex + 1);
+                                        dgvSysParam.Rows[e.RowIndex].Cells["CurValue"].ReadOnly = true;
+                                    }
                                     dgvSysParam.Rows[e.RowIndex].Cells["CurValue"].Value = select.Description;
                                     dgvSysParam.Rows[e.RowIndex].Cells["CurValue"].Style.BackColor = Color.PaleGoldenrod;
                                 }
@@ -2843,6 +2859,20 @@ namespace ServoDrive
             }
             catch { }
 
+        }
+
+        /// <summary>
+        /// Mono的Esc取消编辑时不引发CellEndEdit：照.NET引发，选项参数换回文本
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.Escape && Type.GetType("Mono.Runtime") != null && dgvSysParam.IsCurrentCellInEditMode)
+            {
+                dgvSysParam.CancelEdit();
+                dgvSysParam_CellEndEdit(dgvSysParam, new DataGridViewCellEventArgs(dgvSysParam.CurrentCell.ColumnIndex, dgvSysParam.CurrentCell.RowIndex));
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void frmParametersEdit_KeyDown(object sender, KeyEventArgs e)
