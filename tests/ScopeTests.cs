@@ -49,6 +49,10 @@ namespace Tests
                 // the stand-in's sine on signal n has amplitude 500·(n + 1), shown in the channel's unit (coefficients 1, 1, 0.1, 0.01)
                 double[] peaks = chart.Series.Take(4).Select(s => s.Points.Max(p => p.YValues[0])).ToArray();
                 Assert.All(new[] { 2000.0, 2500.0, 350.0, 40.0 }.Zip(peaks, (want, got) => Math.Abs(got - want) / want), d => Assert.True(d < 0.02, string.Join(",", peaks)));
+                UI.Call(frm, "btnTorque_Click");                                // its fourth channel is Null: the last capture's curve goes
+                UI.Call(frm, "btnStartTrigger_Click");
+                Assert.True(UI.Until(() => chart.Series[0].Points.Count >= 1024, 30000), UI.TakeMessages());
+                Assert.Empty(chart.Series[3].Points);
             }
         }
 

@@ -263,6 +263,11 @@ namespace ServoDriveEN
                 this.dataQueue3.Clear();
                 this.dataQueue4.Clear();
 
+                for (int i = 0; i < 4; i++)
+                {
+                    this.MyChart.Series[i].Points.Clear();
+                }
+
                 countContData = 0;
 
                 this.uH3211 = Convert.ToUInt16((this.txtH32_11.Text.Trim()));
