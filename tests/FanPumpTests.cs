@@ -90,6 +90,25 @@ namespace Tests
                 UI.Call(page, "btnGetData_Click");
                 ComboBox aux = UI.Get<ComboBox>(page, "cmbDataA911");
                 Assert.True(UI.Until(() => aux.SelectedIndex == 3), UI.TakeMessages());
+                Assert.True(UI.Until(() => UI.Messages.Count > 0));
+                Assert.True(UI.Get<RadioButton>(page, "rbDataA927_1_0").Checked && UI.Get<RadioButton>(page, "rbDataA927_2_0").Checked);
+
+                // each mode's fields stand in the box its mode enables, the terminals in the manual one
+                ComboBox mode = UI.Get<ComboBox>(page, "cmbDataA900");
+                Control manual = UI.Get<Control>(page, "cmbManualControl"), freq = UI.Get<Control>(page, "txtDataA920"), pres = UI.Get<Control>(page, "txtPressureSet");
+                mode.SelectedIndex = 1;
+                Assert.Equal(new[] { true, true, false }, new[] { manual.Enabled, freq.Enabled, pres.Enabled });
+                mode.SelectedIndex = 2;
+                Assert.Equal(new[] { true, false, true }, new[] { manual.Enabled, freq.Enabled, pres.Enabled });
+                aux.SelectedIndex = 0;
+                Assert.Equal(new[] { false, false, false }, new[] { manual.Enabled, freq.Enabled, pres.Enabled });
+
+                mode.SelectedIndex = 1;                                        // the frequency mode writes A9-27 as read
+                UI.TakeMessages();
+                UI.Call(page, "btnSetModeFreq_Click");
+                Assert.True(UI.Until(() => UI.Messages.Count > 0));
+                Assert.Contains("设置成功", UI.TakeMessages());
+                Assert.Equal(0, link.Drive[(ushort)0xA91B]);
             }
         }
 
