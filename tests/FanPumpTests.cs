@@ -122,6 +122,21 @@ namespace Tests
                 UI.Call(page, "btnGetPIDParameters_Click");
                 TextBox pa01 = UI.Get<TextBox>(page, "txtDataPA01");
                 Assert.True(UI.Until(() => pa01.Text == "50.0"), UI.TakeMessages());
+                Assert.True(UI.Until(() => UI.Messages.Count > 0));
+
+                // the setting source enables its own fields only
+                TextBox seg = UI.Get<TextBox>(page, "txtPressMultiS2");
+                UI.Get<RadioButton>(page, "rbDataPA00_6").Checked = true;
+                Assert.True(seg.Enabled && !pa01.Enabled && UI.Get<Control>(page, "txtDataPA24").Enabled);
+                seg.Text = "25.5";
+                UI.TakeMessages();
+                UI.Call(page, "btnSetPIDParameters_Click");
+                Assert.True(UI.Until(() => UI.Messages.Count > 0));
+                UI.TakeMessages();
+                UI.Call(page, "btnGetPIDParameters_Click");
+                Assert.True(UI.Until(() => UI.Messages.Count > 0 && seg.Text == "25.5"), seg.Text);
+                UI.Get<RadioButton>(page, "rbDataPA00_0").Checked = true;
+                Assert.True(pa01.Enabled && !seg.Enabled);
             }
         }
     }
