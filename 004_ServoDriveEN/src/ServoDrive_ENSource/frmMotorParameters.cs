@@ -189,6 +189,7 @@ namespace ServoDriveEN
                     {
                         dgvSysParam.Rows[i].Cells[3].Style.BackColor = Color.PaleGoldenrod;
                         dgvSysParam.Rows[i].Cells["BtnEditWrite"].Style.ForeColor = Color.Black;
+                        if (Type.GetType("Mono.Runtime") != null) dgvSysParam.Rows[i].Cells["BtnEditWrite"].Value = dgvBtnEdit.DefaultCellStyle.NullValue; //Mono paints no NullValue on a button cell
                         if (Convert.ToInt32(dgvSysParam.Rows[i].Cells[11].Value.ToString()) == 1)
                         {
                             dgvSysParam.Rows[i].Cells["BtnEditWrite"].Style.BackColor = Color.DarkGray;

@@ -623,6 +623,7 @@ namespace ServoDrive
                         dgvSysParam.Rows[i].Cells["BtnEditRead"].Style.BackColor = Color.PaleTurquoise;
                         //写入按钮
                         dgvSysParam.Rows[i].Cells["BtnEditWrite"].Style.ForeColor = Color.Black;
+                        if (Type.GetType("Mono.Runtime") != null) dgvSysParam.Rows[i].Cells["BtnEditWrite"].Value = BtnEditWrite.DefaultCellStyle.NullValue; //Mono的按钮单元格不画NullValue
                         if (Convert.ToInt32(dgvSysParam.Rows[i].Cells[11].Value.ToString()) == 1)//只读属性
                         {
                             dgvSysParam.Rows[i].Cells["BtnEditWrite"].Style.BackColor = Color.White;
