@@ -2863,14 +2863,20 @@ namespace ServoDrive
         }
 
         /// <summary>
-        /// Mono的Esc取消编辑时不引发CellEndEdit：照.NET引发，选项参数换回文本
+        /// Mono的Esc取消编辑时不引发CellEndEdit：照.NET引发，选项参数换回文本；下拉列表打开时Esc只关闭列表，同.NET
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape && Type.GetType("Mono.Runtime") != null && dgvSysParam.IsCurrentCellInEditMode)
             {
+                if (dgvSysParam.EditingControl is ComboBox list && list.DroppedDown)
+                {
+                    list.DroppedDown = false;
+                    return true;
+                }
                 dgvSysParam.CancelEdit();
                 dgvSysParam_CellEndEdit(dgvSysParam, new DataGridViewCellEventArgs(dgvSysParam.CurrentCell.ColumnIndex, dgvSysParam.CurrentCell.RowIndex));
+                dgvSysParam.Focus(); //编辑控件已销毁：焦点交回表格，下次编辑的Esc才有去处
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
