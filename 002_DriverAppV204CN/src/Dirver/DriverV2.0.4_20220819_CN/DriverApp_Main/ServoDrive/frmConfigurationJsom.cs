@@ -2874,7 +2874,6 @@ namespace ServoDrive
                     list.DroppedDown = false;
                     return true;
                 }
-                dgvSysParam.CancelEdit();
                 dgvSysParam_CellEndEdit(dgvSysParam, new DataGridViewCellEventArgs(dgvSysParam.CurrentCell.ColumnIndex, dgvSysParam.CurrentCell.RowIndex));
                 dgvSysParam.Focus(); //编辑控件已销毁：焦点交回表格，下次编辑的Esc才有去处
                 return true;
