@@ -147,6 +147,12 @@ namespace ServoDrive
                 double value;
                 if (cmb != null)
                 {
+                    if (cmb.SelectedIndex < 0)
+                    {
+                        MessageBox.Show(string.Format("请选择{0}！", items[i].Name), "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        cmb.Focus();
+                        return;
+                    }
                     uDatas[i] = (ushort)Math.Max(0, cmb.SelectedIndex);
                     continue;
                 }
