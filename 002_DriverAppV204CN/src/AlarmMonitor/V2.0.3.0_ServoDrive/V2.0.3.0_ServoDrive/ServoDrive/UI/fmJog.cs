@@ -301,8 +301,8 @@ namespace ServoDrive
                 txtSpeed.Focus();
                 return;
             }
-            int sp = Convert.ToInt32(txtSpeed.Text.Trim());
-            if (sp > 6000)
+            int sp;
+            if (!int.TryParse(txtSpeed.Text.Trim(), out sp) || sp > 6000)
             {
                 MessageBox.Show("JOG速度值超出范围！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 txtSpeed.SelectAll();
