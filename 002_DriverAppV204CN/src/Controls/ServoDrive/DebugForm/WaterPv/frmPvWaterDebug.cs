@@ -253,16 +253,16 @@ namespace ServoDrive
             {
                 this.txtDataA314.Text = "0.0";
             }
-            double dDataA313 = Convert.ToDouble(this.txtDataA313.Text.Trim());
-            if (dDataA313 > 100.0)
+            double dDataA313;
+            if (!double.TryParse(this.txtDataA313.Text.Trim(), out dDataA313) || dDataA313 > 100.0)
             {
                 MessageBox.Show("满水信号值超出范围(0~100.0%)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDataA313.SelectAll();
                 this.txtDataA313.Focus();
                 return;
             }
-            double dDataA314 = Convert.ToDouble(this.txtDataA314.Text.Trim());
-            if (dDataA314 > 100.0)
+            double dDataA314;
+            if (!double.TryParse(this.txtDataA314.Text.Trim(), out dDataA314) || dDataA314 > 100.0)
             {
                 MessageBox.Show("缺水信号值超出范围(0~100.0%)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDataA314.SelectAll();
