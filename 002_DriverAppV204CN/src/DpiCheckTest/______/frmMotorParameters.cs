@@ -364,8 +364,8 @@ namespace ServoDrive
                                      {
                                          uint ui32Value = Convert.ToUInt32(dValue * (1 / fCoefficient));
                                          ushort[] ui16Value = { 0, 0 };
-                                         ui16Value[0] = (ushort)(ui32Value >> 16);
-                                         ui16Value[1] = (ushort)(ui32Value & 0xFFFF);
+                                         ui16Value[0] = GlobalVar.bFirstHData32 ? (ushort)(ui32Value >> 16) : (ushort)(ui32Value & 0xFFFF);
+                                         ui16Value[1] = GlobalVar.bFirstHData32 ? (ushort)(ui32Value & 0xFFFF) : (ushort)(ui32Value >> 16);
                                          if (ModbusCtrl.Instance.WriteDataRegisters(addr, ui16Value))
                                          {
                                              this.Invoke(new Action(() =>
@@ -389,8 +389,8 @@ namespace ServoDrive
                                      {
                                          uint ui32Value = (uint)Convert.ToInt32(dValue * (1 / fCoefficient));
                                          ushort[] ui16Value = { 0, 0 };
-                                         ui16Value[0] = (ushort)(ui32Value >> 16);
-                                         ui16Value[1] = (ushort)(ui32Value & 0xFFFF);
+                                         ui16Value[0] = GlobalVar.bFirstHData32 ? (ushort)(ui32Value >> 16) : (ushort)(ui32Value & 0xFFFF);
+                                         ui16Value[1] = GlobalVar.bFirstHData32 ? (ushort)(ui32Value & 0xFFFF) : (ushort)(ui32Value >> 16);
                                          if (ModbusCtrl.Instance.WriteDataRegisters(addr, ui16Value))
                                          {
                                              this.Invoke(new Action(() =>
