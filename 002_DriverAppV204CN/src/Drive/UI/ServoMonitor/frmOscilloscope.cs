@@ -185,13 +185,17 @@ namespace ServoDrive
             catch (Exception ex)
             {
                 MyLog.WriteToLogList("触发采集读取地址增量数据出现异常：" + ex.ToString());
+                this.bSingleSampRecvData = false;
+                if (this.IsDisposed || !this.IsHandleCreated)
+                {
+                    return;
+                }
                 this.BeginInvoke(new Action(() =>
                 {
                     skinProgress.Stop();
                     skinProgress.Visible = false;
                     panel_TriggerWaiting.Visible = false;
                 }));
-                this.bSingleSampRecvData = false;
                 EnabledControls(true);
             }
         }
@@ -221,7 +225,13 @@ namespace ServoDrive
                 dataQueue3.Clear();
                 dataQueue4.Clear();
                 countContData = 0;
-                this.uH3211 = Convert.ToUInt16(this.txtH32_11.Text.Trim());
+                ushort uParsedH3211;
+                if (!ushort.TryParse(this.txtH32_11.Text.Trim(), out uParsedH3211))
+                {
+                    MessageBoxHelper.ShowTopMost("采样周期数无效！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                this.uH3211 = uParsedH3211;
                 ushort a1 = (ushort)(dTime / (dUsH3209 * 0.001) + 2);
                 if (uH3211 < a1 && GlobalVar.mbsBaudRate != 921600)
                 {
@@ -435,7 +445,13 @@ namespace ServoDrive
                 // 根据模式分配示波器通道
                 ushort[] arrayData = new ushort[4];
                 arrayData[0] = (byte)(CHMODE + 6);   // 模式字 (6/7/8/9/10)
-                this.uH3211 = Convert.ToUInt16(this.txtH32_11.Text.Trim());
+                ushort uParsedH3211;
+                if (!ushort.TryParse(this.txtH32_11.Text.Trim(), out uParsedH3211))
+                {
+                    MessageBoxHelper.ShowTopMost("采样周期数无效！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                this.uH3211 = uParsedH3211;
                 ushort a1 = (ushort)(dTime / (dUsH3209 * 0.001) + 2);
                 if (uH3211 < a1 && GlobalVar.mbsBaudRate != 921600)
                 {
@@ -635,6 +651,7 @@ namespace ServoDrive
                 frm_cursor.Close();
             }
             bContinuousRecvData = false;
+            bSingleSampRecvData = false;
             GlobalVar.listAddModbusDatas.Clear();
             Common.OperateIniFile.WriteIniData("ScopeChannel", "cyclecount", this.txtH32_11.Text, "./config.ini");
             Common.OperateIniFile.WriteIniData("ScopeChannel", "mode", CHMODE.ToString(), "./config.ini");
