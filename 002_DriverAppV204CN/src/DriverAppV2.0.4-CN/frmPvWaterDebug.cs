@@ -131,32 +131,32 @@ namespace ServoDrive
             {
                 txtDataA308.Text = "0";
             }
-            int gain11 = Convert.ToInt32(txtDataA305.Text.Trim());
-            if (gain11 < 1 || gain11 > 5000)
+            int gain11;
+            if (!int.TryParse(txtDataA305.Text.Trim(), out gain11) || gain11 < 1 || gain11 > 5000)
             {
                 MessageBox.Show("光伏比例增益1值超出范围(1~5000)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA305.SelectAll();
                 txtDataA305.Focus();
                 return;
             }
-            int gain12 = Convert.ToInt32(txtDataA306.Text.Trim());
-            if (gain12 < 1 || gain12 > 1000)
+            int gain12;
+            if (!int.TryParse(txtDataA306.Text.Trim(), out gain12) || gain12 < 1 || gain12 > 1000)
             {
                 MessageBox.Show("光伏积分增益1值超出范围(0~1000)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA306.SelectAll();
                 txtDataA306.Focus();
                 return;
             }
-            int gain21 = Convert.ToInt32(txtDataA307.Text.Trim());
-            if (gain21 < 1 || gain21 > 5000)
+            int gain21;
+            if (!int.TryParse(txtDataA307.Text.Trim(), out gain21) || gain21 < 1 || gain21 > 5000)
             {
                 MessageBox.Show("光伏比例增益2值超出范围(1~5000)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA307.SelectAll();
                 txtDataA307.Focus();
                 return;
             }
-            int gain22 = Convert.ToInt32(txtDataA308.Text.Trim());
-            if (gain22 < 1 || gain22 > 1000)
+            int gain22;
+            if (!int.TryParse(txtDataA308.Text.Trim(), out gain22) || gain22 < 1 || gain22 > 1000)
             {
                 MessageBox.Show("光伏积分增益2值超出范围(0~1000)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA308.SelectAll();
@@ -207,24 +207,24 @@ namespace ServoDrive
             {
                 txtDataA311.Text = "100.0";
             }
-            double v1 = Convert.ToDouble(txtDataA309.Text.Trim());
-            if (v1 < 100 || v1 > 800)
+            double v1;
+            if (!double.TryParse(txtDataA309.Text.Trim(), out v1) || v1 < 100 || v1 > 800)
             {
                 MessageBox.Show("PV控制切换电压点值超出范围(100.0~800.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA309.SelectAll();
                 txtDataA309.Focus();
                 return;
             }
-            double v2 = Convert.ToDouble(txtDataA310.Text.Trim());
-            if (v2 < 100 || v2 > 800)
+            double v2;
+            if (!double.TryParse(txtDataA310.Text.Trim(), out v2) || v2 < 100 || v2 > 800)
             {
                 MessageBox.Show("光伏最小输入电压值超出范围(100.0~800.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA310.SelectAll();
                 txtDataA310.Focus();
                 return;
             }
-            double v3 = Convert.ToDouble(txtDataA311.Text.Trim());
-            if (v3 < 100 || v3 > 800)
+            double v3;
+            if (!double.TryParse(txtDataA311.Text.Trim(), out v3) || v3 < 100 || v3 > 800)
             {
                 MessageBox.Show("光伏开路电压值超出范围(100.0~800.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA311.SelectAll();
