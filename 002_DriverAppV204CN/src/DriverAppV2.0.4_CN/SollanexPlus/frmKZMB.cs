@@ -12,6 +12,8 @@ namespace ServoDrive
         ushort addrCtrl = 0x20FF;
 
         System.Timers.Timer getStatusTimer = new System.Timers.Timer(600);
+        readonly object timerLock = new object();
+        bool bClosing = false;
 
         public frmKZMB()
         {
@@ -307,7 +309,10 @@ namespace ServoDrive
                 }
             }
             catch { }
-            getStatusTimer.Enabled = true;
+            lock (timerLock)
+            {
+                if (!bClosing) getStatusTimer.Enabled = true;
+            }
         }
 
         // 正转运行
@@ -861,7 +866,12 @@ namespace ServoDrive
 
         private void frmKZMB_FormClosing(object sender, FormClosingEventArgs e)
         {
-            getStatusTimer.Enabled = false;
+            lock (timerLock)
+            {
+                bClosing = true;
+                getStatusTimer.Enabled = false;
+                getStatusTimer.Dispose();
+            }
 
             GlobalVar.bVFDKZMB = false;
 
