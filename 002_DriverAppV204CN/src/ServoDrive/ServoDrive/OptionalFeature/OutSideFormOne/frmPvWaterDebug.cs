@@ -74,6 +74,18 @@ namespace ServoDrive
             }
         }
 
+        private static double ToDoubleOrMax(string s)
+        {
+            double d;
+            return double.TryParse(s, out d) ? d : double.MaxValue;
+        }
+
+        private static int ToInt32OrMax(string s)
+        {
+            int i;
+            return int.TryParse(s, out i) ? i : int.MaxValue;
+        }
+
         /// <summary>
         /// 故障诊断参数(A300-A305)-设置
         /// </summary>
@@ -106,7 +118,7 @@ namespace ServoDrive
             {
                 txtDataA304.Text = "100.0";
             }
-            double dDataA300 = Convert.ToDouble(txtDataA300.Text.Trim());
+            double dDataA300 = ToDoubleOrMax(txtDataA300.Text.Trim());
             if (dDataA300 < 200 || dDataA300 > 800)
             {
                 MessageBox.Show("光伏系统启动电压值超出范围(200.0~800.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -114,7 +126,7 @@ namespace ServoDrive
                 txtDataA300.Focus();
                 return;
             }
-            int iDataA301 = Convert.ToInt32(txtDataA301.Text.Trim());
+            int iDataA301 = ToInt32OrMax(txtDataA301.Text.Trim());
             if (iDataA301 > 100)
             {
                 MessageBox.Show("光伏启动延时时间值超出范围(0~100s)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -122,7 +134,7 @@ namespace ServoDrive
                 txtDataA301.Focus();
                 return;
             }
-            double dDataA302 = Convert.ToDouble(txtDataA302.Text.Trim());
+            double dDataA302 = ToDoubleOrMax(txtDataA302.Text.Trim());
             if (dDataA302 < 100 || dDataA302 > 600)
             {
                 MessageBox.Show("光伏系统停机电压值超出范围(100.0~600.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -130,7 +142,7 @@ namespace ServoDrive
                 txtDataA302.Focus();
                 return;
             }
-            double dDataA303 = Convert.ToDouble(txtDataA303.Text.Trim());
+            double dDataA303 = ToDoubleOrMax(txtDataA303.Text.Trim());
             if (dDataA303 < 100 || dDataA303 > 800)
             {
                 MessageBox.Show("光伏过压电压值超出范围(100.0~800.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -138,7 +150,7 @@ namespace ServoDrive
                 txtDataA303.Focus();
                 return;
             }
-            double dDataA304 = Convert.ToDouble(txtDataA304.Text.Trim());
+            double dDataA304 = ToDoubleOrMax(txtDataA304.Text.Trim());
             if (dDataA304 < 100 || dDataA304 > 800)
             {
                 MessageBox.Show("光伏过压恢复电压值超出范围(100.0~800.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
