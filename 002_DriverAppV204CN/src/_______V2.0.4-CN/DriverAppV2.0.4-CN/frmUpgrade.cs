@@ -512,6 +512,7 @@ namespace ServoDrive
                 }
 
                 //第一步：读取设备固件信息核验与原来bin文件固件信息是否一致，若不一致，则不能用此升级文件
+                this.btnStartLoadBinData.Enabled = false;
                 oldBinVer = false;
                 Task.Factory.StartNew(() =>
                 {
@@ -607,6 +608,13 @@ namespace ServoDrive
                         StartThread = new Thread(StartThreadThreadMethed);
                         StartThread.IsBackground = true;
                         StartThread.Start();
+                    }
+                    else
+                    {
+                        this.Invoke(new EventHandler((s, e2) =>
+                        {
+                            this.btnStartLoadBinData.Enabled = true;
+                        }));
                     }
                 });
             }
@@ -857,6 +865,10 @@ namespace ServoDrive
         {
             Common.GlobalVar.bUpgrade = false;
             EventsFuns.GetBoodLoadDataEvent -= new Action<byte[]>(OnGetBoodLoadDataEvent);
+            updateLostTime.Enabled = false;
+            DataTimeoutTimer.Enabled = false;
+            bStartSend = false;
+            bThresdRun = false;
             if (bConnect)
             {
                 SerialUpgrade.Instance.CloseCom();
