@@ -490,7 +490,7 @@ namespace ServoDrive
                             GlobalVar.ErrorNo = ErrorNo;
                             ushort runstatus = (ushort)(datas[4] * 256 + datas[5]);
                             GlobalVar.uVFDStatus = runstatus;
-                            double frequency = (datas[6] * 256 + datas[7]) * 0.01;
+                            double frequency = (datas[6] * 256 + datas[7]) * (GlobalVar.VFD_P022_HZ == 1 ? 0.1 : 0.01);
                             double setFrequency = datas[8] * 256 + datas[9];
                             setFrequency *= 0.01;
                             double busVolage = (datas[10] * 256 + datas[11]) * 0.1;
