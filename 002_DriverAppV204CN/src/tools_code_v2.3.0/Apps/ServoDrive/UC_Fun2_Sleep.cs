@@ -533,7 +533,15 @@ namespace ServoDrive
                         }
                         this.btnGetDataA9.Enabled = true;
                     });
-                });
+                }).ContinueWith(t =>
+                {
+                    MyLog.WriteToLogList("读取自动休眠功能相关参数异常" + t.Exception.ToString());
+                    BeginInvoke((Action)delegate ()
+                    {
+                        MessageBox.Show("读取自动休眠功能相关参数失败!", "失败", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        this.btnGetDataA9.Enabled = true;
+                    });
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch
             {
@@ -804,7 +812,7 @@ namespace ServoDrive
                         this.txtDataA909_2.Text = "0";
                     }
                     ushort uMaxPa04 = Convert.ToUInt16(this.txtPressureMax.Text.Trim());
-                    ushort uPressureSet = Convert.ToUInt16(this.txtPressureSet.Text.Trim());
+                    double uPressureSet = Convert.ToDouble(this.txtPressureSet.Text.Trim());
                     if (uPressureSet > uMaxPa04)
                     {
                         MessageBox.Show("压力设定值不能大于压力表量程，请重新输入!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -1423,6 +1431,8 @@ namespace ServoDrive
             }
             catch
             {
+                this.btnSetMode1.Enabled = true;
+                MessageBox.Show("设置自动休眠参数[根据频率控制变频器休眠和唤醒]异常!", "异常", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -1466,7 +1476,7 @@ namespace ServoDrive
                 {
                     this.txtDataA909_2.Text = "0.0";
                 }
-                ushort uPressureSet = Convert.ToUInt16(this.txtPressureSet.Text.Trim());
+                double uPressureSet = Convert.ToDouble(this.txtPressureSet.Text.Trim());
                 if (uPressureSet > this.uPressureRange)
                 {
                     MessageBox.Show("压力设定值不能大于压力表量程，请重新输入!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
