@@ -362,8 +362,8 @@ namespace ServoDriveEN
                 this.txtDataA314.Text = "0.0";
             }
 
-            double dbValue1 = Convert.ToDouble(this.txtDataA313.Text.Trim());
-            if (dbValue1 > 100.0)
+            double dbValue1;
+            if (!double.TryParse(this.txtDataA313.Text.Trim(), out dbValue1) || dbValue1 > 100.0)
             {
                 MessageBox.Show("The full water signal value exceeds the range(0~100.0 %), please re-enter!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDataA313.SelectAll();
@@ -371,8 +371,8 @@ namespace ServoDriveEN
                 return;
             }
 
-            double dbValue2 = Convert.ToDouble(this.txtDataA314.Text.Trim());
-            if (dbValue2 > 100.0)
+            double dbValue2;
+            if (!double.TryParse(this.txtDataA314.Text.Trim(), out dbValue2) || dbValue2 > 100.0)
             {
                 MessageBox.Show("The water shortage signal value exceeds the range (0~100.0%), please re-enter!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDataA314.SelectAll();
@@ -700,8 +700,8 @@ namespace ServoDriveEN
                 this.txtDataA304.Text = "100.0";
             }
 
-            double dbValue1 = Convert.ToDouble(this.txtDataA300.Text.Trim());
-            if (dbValue1 < 200.0 || dbValue1 > 800.0)
+            double dbValue1;
+            if (!double.TryParse(this.txtDataA300.Text.Trim(), out dbValue1) || dbValue1 < 200.0 || dbValue1 > 800.0)
             {
                 MessageBox.Show("The starting voltage value of the photovoltaic system exceeds the range (200.0~800.0V), please re-enter!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDataA300.SelectAll();
@@ -718,8 +718,8 @@ namespace ServoDriveEN
                 return;
             }
 
-            double dbValue2 = Convert.ToDouble(this.txtDataA302.Text.Trim());
-            if (dbValue2 < 100.0 || dbValue2 > 600.0)
+            double dbValue2;
+            if (!double.TryParse(this.txtDataA302.Text.Trim(), out dbValue2) || dbValue2 < 100.0 || dbValue2 > 600.0)
             {
                 MessageBox.Show("The shutdown voltage value of the photovoltaic system exceeds the range (100.0~600.0V), please re-enter!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDataA302.SelectAll();
@@ -727,8 +727,8 @@ namespace ServoDriveEN
                 return;
             }
 
-            double dbValue3 = Convert.ToDouble(this.txtDataA303.Text.Trim());
-            if (dbValue3 < 100.0 || dbValue3 > 800.0)
+            double dbValue3;
+            if (!double.TryParse(this.txtDataA303.Text.Trim(), out dbValue3) || dbValue3 < 100.0 || dbValue3 > 800.0)
             {
                 MessageBox.Show("The photovoltaic overvoltage voltage value exceeds the range (100.0~800.0V), please re-enter!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDataA303.SelectAll();
@@ -736,8 +736,8 @@ namespace ServoDriveEN
                 return;
             }
 
-            double dbValue4 = Convert.ToDouble(this.txtDataA304.Text.Trim());
-            if (dbValue4 < 100.0 || dbValue4 > 800.0)
+            double dbValue4;
+            if (!double.TryParse(this.txtDataA304.Text.Trim(), out dbValue4) || dbValue4 < 100.0 || dbValue4 > 800.0)
             {
                 MessageBox.Show("The photovoltaic overvoltage recovery voltage value exceeds the range (100.0~800.0V), please re-enter!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDataA304.SelectAll();
