@@ -580,7 +580,12 @@ namespace ServoDriveEN
                         }
                         btnGetData.Enabled = true;
                     }));
-                });
+                }).ContinueWith(t =>
+                {
+                    MyLog.WriteToLogList("Failed to read parameters related to multi pump control function: " + t.Exception.GetBaseException().Message);
+                    MessageBox.Show("Failed to read parameters related to multi pump control function!", "Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    btnGetData.Enabled = true;
+                }, CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
             }
             catch
             {

@@ -643,7 +643,15 @@ namespace ServoDrive
 
                         btnGetData.Enabled = true;
                     }));
-                });
+                }).ContinueWith(t =>
+                {
+                    MyLog.WriteToLogList("读取多泵控制功能相关参数异常" + t.Exception.ToString());
+                    this.BeginInvoke(new Action(() =>
+                    {
+                        MessageBox.Show("读取多泵控制功能相关参数失败!", "失败", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        btnGetData.Enabled = true;
+                    }));
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch
             {
