@@ -162,7 +162,7 @@ namespace ServoDriveEN
                         }
                         dA = dCursorValueX_A;
                         dB = dCursorValueX_B;
-                        dFixDisBAX = dA - dB;
+                        dFixDisBAX = dB - dA;
                     }
                     else if (type == 1)
                     {
@@ -176,7 +176,7 @@ namespace ServoDriveEN
                         }
                         dA = dCursorValueY1_A;
                         dB = dCursorValueY1_B;
-                        dFixDisBAY1 = dA - dB;
+                        dFixDisBAY1 = dB - dA;
                     }
                     else if (type == 2)
                     {
@@ -190,7 +190,7 @@ namespace ServoDriveEN
                         }
                         dA = dCursorValueY2_A;
                         dB = dCursorValueY2_B;
-                        dFixDisBAY2 = dA - dB;
+                        dFixDisBAY2 = dB - dA;
                     }
                 }
                 else if (type == 0)
@@ -203,7 +203,7 @@ namespace ServoDriveEN
                     }
                     dA = dCursorValueX_A;
                     dB = dCursorValueX_B;
-                    dFixDisBAX = dA - dB;
+                    dFixDisBAX = dB - dA;
                 }
                 else if (type == 1)
                 {
@@ -215,7 +215,7 @@ namespace ServoDriveEN
                     }
                     dA = dCursorValueY1_A;
                     dB = dCursorValueY1_B;
-                    dFixDisBAY1 = dA - dB;
+                    dFixDisBAY1 = dB - dA;
                 }
                 else if (type == 2)
                 {
@@ -227,7 +227,7 @@ namespace ServoDriveEN
                     }
                     dA = dCursorValueY2_A;
                     dB = dCursorValueY2_B;
-                    dFixDisBAY2 = dA - dB;
+                    dFixDisBAY2 = dB - dA;
                 }
                 DrawCursorStripLine(type, true, dA);
                 DrawCursorStripLine(type, false, dB);
