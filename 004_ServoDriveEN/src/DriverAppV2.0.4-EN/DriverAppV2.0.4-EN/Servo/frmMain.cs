@@ -477,7 +477,7 @@ namespace ServoDriveEN
                             Common.GlobalVar.uVFDStatus = Status;
 
                             //输出频率
-                            double frequency = (datas[6] * 256 + datas[7]) * 0.01;
+                            double frequency = (Common.GlobalVar.VFD_P022_HZ == 1) ? (datas[6] * 256 + datas[7]) * 0.1 : (datas[6] * 256 + datas[7]) * 0.01;
 
                             //母线电压
                             double busVolage = (datas[10] * 256 + datas[11]) * 0.1;
