@@ -391,6 +391,14 @@ namespace ServoDriveEN
                                 MyChart.Series[2].Points.DataBindXY(listTimes, dbData3);
                             }
                             break;
+
+                        case 3:
+                        case 4:
+                            if (channelInfo1.iNo >= 0)
+                            {
+                                MyChart.Series[0].Points.DataBindXY(listTimes, dbData1);
+                            }
+                            break;
                     }
 
                     btnDisCoordinate.Enabled = btnDisDisCursor.Enabled = btnZoomIn.Enabled = btnZoomOut.Enabled = true;
