@@ -34,6 +34,7 @@ namespace ServoDriveEN
         bool bStart = false;
         bool bRunStep = false;
         bool bFaultStep = false;
+        private readonly object lockStart = new object();
         public frmVFDSelfLearning()
         {
             InitializeComponent();
@@ -199,7 +200,16 @@ namespace ServoDriveEN
                     }
                     else if (nStatus == (int)VFD_STATUS.VFD_STATUS_WAIT_LEARNING && !bRunStep)// 等待自学习状态
                     {
-                        if (ModbusCtrl.Instance.WriteDataOneRegister(DW_CONTROL_WORD_ADDRESS, VFD_CONTROL_RUN_PULSE_DATA))
+                        bool bRunSent;
+                        lock (lockStart)
+                        {
+                            if (!bStart)
+                            {
+                                return;
+                            }
+                            bRunSent = ModbusCtrl.Instance.WriteDataOneRegister(DW_CONTROL_WORD_ADDRESS, VFD_CONTROL_RUN_PULSE_DATA);
+                        }
+                        if (bRunSent)
                         {
                             bRunStep = true;
                             MyLog.WriteToLogList("Waiting for self-learning status to send and run successfully!");
@@ -286,7 +296,10 @@ namespace ServoDriveEN
             else
             {
                 // 等待发送停止自学习命令
-                bStart = false;
+                lock (lockStart)
+                {
+                    bStart = false;
+                }
                 btnStartSelfLearn.Text = "Start";
                 btnStartSelfLearn.BaseColor = Color.DarkSlateGray;
 

@@ -11,6 +11,7 @@ namespace ServoDrive
         private bool bStart = false;             
         private bool bRunStep = false;         
         private bool bFaultStep = false;           
+        private readonly object lockStart = new object();
 
         public frmVFDSelfLearning()
         {
@@ -165,7 +166,16 @@ namespace ServoDrive
                     }
                     else if (status == 5 && !bRunStep)
                     {
-                        if (ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister((ushort)0x20FF, 1))
+                        bool bRunSent;
+                        lock (lockStart)
+                        {
+                            if (!bStart)
+                            {
+                                return;
+                            }
+                            bRunSent = ModbusCom.ModbusCtrl.Instance.WriteDataOneRegister((ushort)0x20FF, 1);
+                        }
+                        if (bRunSent)
                         {
                             bRunStep = true;
                             MyLog.WriteToLogList("等待自学习状态发送运行成功！");
@@ -248,7 +258,10 @@ namespace ServoDrive
             }
             else
             {
-                bStart = false;
+                lock (lockStart)
+                {
+                    bStart = false;
+                }
                 btnStartSelfLearn.Text = "开始自学习";
                 btnStartSelfLearn.BaseColor = Color.DarkSlateGray;
                 MyLog.WriteToLogList("变频器取消电机自学习！");
