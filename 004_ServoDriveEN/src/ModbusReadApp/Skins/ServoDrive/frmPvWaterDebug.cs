@@ -113,8 +113,8 @@ namespace ServoDriveEN
                     this.txtDataA321.Text = "0";
                 }
                 // 判断输入范围
-                double dDataValue1 = Convert.ToDouble(this.txtDataA319.Text.Trim());
-                if (dDataValue1 > 100.0)
+                double dDataValue1;
+                if (!double.TryParse(this.txtDataA319.Text.Trim(), out dDataValue1) || dDataValue1 > 100.0)
                 {
                     MessageBox.Show("The dry pumping operation detection value exceeds the range (0~100.0), please re-enter!",
                         "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -315,8 +315,8 @@ namespace ServoDriveEN
                     this.txtDataP911.Text = "0.1";
                 }
                 // 判断输入范围
-                double dDataValue1 = Convert.ToDouble(this.txtDataP911.Text.Trim());
-                if (dDataValue1 < 0.1 || dDataValue1 > 100.0)
+                double dDataValue1;
+                if (!double.TryParse(this.txtDataP911.Text.Trim(), out dDataValue1) || dDataValue1 < 0.1 || dDataValue1 > 100.0)
                 {
                     MessageBox.Show("The waiting time for automatic fault reset exceeds the range (0.1~100.0s), please re-enter!",
                         "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -577,8 +577,8 @@ namespace ServoDriveEN
                     txtDataA302_2.Text = "100.0";
                 }
                 // 判断输入范围
-                double dDataValue1 = Convert.ToDouble(txtDataA300_2.Text.Trim());
-                if (dDataValue1 < 200.0 || dDataValue1 > 800.0)
+                double dDataValue1;
+                if (!double.TryParse(txtDataA300_2.Text.Trim(), out dDataValue1) || dDataValue1 < 200.0 || dDataValue1 > 800.0)
                 {
                     MessageBox.Show("The starting voltage value of the photovoltaic system exceeds the range (200.0~800.0V), please re-enter!",
                         "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -597,8 +597,8 @@ namespace ServoDriveEN
                     return;
                 }
                 // 判断输入范围
-                double dDataValue3 = Convert.ToDouble(txtDataA302_2.Text.Trim());
-                if (dDataValue3 < 100.0 || dDataValue3 > 600.0)
+                double dDataValue3;
+                if (!double.TryParse(txtDataA302_2.Text.Trim(), out dDataValue3) || dDataValue3 < 100.0 || dDataValue3 > 600.0)
                 {
                     MessageBox.Show("The shutdown voltage value of the photovoltaic system exceeds the range (100.0~600.0V), please re-enter!",
                         "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -963,8 +963,8 @@ namespace ServoDriveEN
                     this.txtDataA311.Text = "100.0";
                 }
                 // 判断输入范围
-                double dDataValue1 = Convert.ToDouble(this.txtDataA309.Text.Trim());
-                if (dDataValue1 < 100.0 || dDataValue1 > 800.0)
+                double dDataValue1;
+                if (!double.TryParse(this.txtDataA309.Text.Trim(), out dDataValue1) || dDataValue1 < 100.0 || dDataValue1 > 800.0)
                 {
                     MessageBox.Show("PV control switching voltage point value exceeds the range (100.0~800.0V), please re-enter!",
                         "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -973,8 +973,8 @@ namespace ServoDriveEN
                     return;
                 }
                 // 判断输入范围
-                double dDataValue2 = Convert.ToDouble(this.txtDataA310.Text.Trim());
-                if (dDataValue2 < 100.0 || dDataValue2 > 800.0)
+                double dDataValue2;
+                if (!double.TryParse(this.txtDataA310.Text.Trim(), out dDataValue2) || dDataValue2 < 100.0 || dDataValue2 > 800.0)
                 {
                     MessageBox.Show("The minimum input voltage value of photovoltaic exceeds the range (100.0~800.0V), please re-enter!",
                         "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -983,8 +983,8 @@ namespace ServoDriveEN
                     return;
                 }
                 // 判断输入范围
-                double dDataValue3 = Convert.ToDouble(this.txtDataA311.Text.Trim());
-                if (dDataValue3 < 100.0 || dDataValue3 > 800.0)
+                double dDataValue3;
+                if (!double.TryParse(this.txtDataA311.Text.Trim(), out dDataValue3) || dDataValue3 < 100.0 || dDataValue3 > 800.0)
                 {
                     MessageBox.Show("PV open circuit voltage value exceeds the range (100.0~800.0V), please re-enter!",
                         "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
