@@ -225,7 +225,7 @@ namespace ServoDrive
                         ushort uRange = Convert.ToUInt16(txtPressureMax.Text.Trim());
                         uDataPA04 = uRange;
 
-                        ushort uSet = Convert.ToUInt16(txtPressureSet.Text.Trim());
+                        double uSet = Convert.ToDouble(txtPressureSet.Text.Trim());
                         if (uSet > uRange)
                         {
                             MessageBox.Show("压力设定值不能大于压力表量程，请重新输入!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

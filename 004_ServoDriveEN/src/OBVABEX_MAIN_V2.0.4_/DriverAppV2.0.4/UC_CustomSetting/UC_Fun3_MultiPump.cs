@@ -229,7 +229,7 @@ namespace ServoDriveEN
                     ushort ui16Range = Convert.ToUInt16(txtPressureMax.Text.Trim());
 
                     uDataPA04 = ui16Range;//直接取压力表的量程值，设置为A04给定量程
-                    ushort ui16Set = Convert.ToUInt16(txtPressureSet.Text.Trim());
+                    double ui16Set = Convert.ToDouble(txtPressureSet.Text.Trim());
                     if (ui16Set > ui16Range)
                     {
                         MessageBox.Show("压力设定值不能大于压力表量程，请重新输入!"
