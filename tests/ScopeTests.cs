@@ -53,6 +53,9 @@ namespace Tests
                 UI.Call(frm, "btnStartTrigger_Click");
                 Assert.True(UI.Until(() => chart.Series[0].Points.Count >= 1024, 30000), UI.TakeMessages());
                 Assert.Empty(chart.Series[3].Points);
+                UI.Get<Control>(frm, "txtH32_11").Text = "";                     // an emptied cycle count is refused
+                UI.Call(frm, "btnStartTrigger_Click");
+                Assert.Contains("Invalid cycle count", UI.TakeMessages());
             }
         }
 

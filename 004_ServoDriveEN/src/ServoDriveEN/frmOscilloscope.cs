@@ -216,6 +216,12 @@ namespace ServoDriveEN
             {
                 MyLog.WriteToLogList("Read incremental address data resulted in an exception：" + ex.ToString());
 
+                if (this.IsDisposed || !this.IsHandleCreated)
+                {
+                    bSingleSampRecvData = false;
+                    return;
+                }
+
                 this.BeginInvoke(new Action(() =>
                 {
                     skinProgress.Stop();
@@ -270,7 +276,13 @@ namespace ServoDriveEN
 
                 countContData = 0;
 
-                this.uH3211 = Convert.ToUInt16((this.txtH32_11.Text.Trim()));
+                ushort uCycle;
+                if (!ushort.TryParse(this.txtH32_11.Text.Trim(), out uCycle))
+                {
+                    MessageBoxHelper.ShowTopMost("Invalid cycle count！", "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                this.uH3211 = uCycle;
 
 
                 ushort maxData = (ushort)((this.dTime / (double)(this.dUsH3209 * 0.001)) + 2);
@@ -636,7 +648,13 @@ namespace ServoDriveEN
 
                 datasTrig[0] = (byte)(this.CHMODE + 6);
 
-                this.uH3211 = Convert.ToUInt16((this.txtH32_11.Text.Trim()));
+                ushort uCycle;
+                if (!ushort.TryParse(this.txtH32_11.Text.Trim(), out uCycle))
+                {
+                    MessageBoxHelper.ShowTopMost("Invalid cycle count！", "Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                this.uH3211 = uCycle;
 
                 ushort maxData = (ushort)((this.dTime / (double)(this.dUsH3209 * 0.001)) + 2);
                 if (this.uH3211 < maxData && GlobalVar.mbsBaudRate != 921600)
@@ -980,6 +998,7 @@ namespace ServoDriveEN
             }
 
             this.bContinuousRecvData = false;
+            this.bSingleSampRecvData = false;
             GlobalVar.listAddModbusDatas.Clear();
             #region 保存示波器通道
             //保存示波器循环数
