@@ -270,7 +270,7 @@ namespace Tests
         {
             Assert.True(UI.LoadDevice("DATA\\SERVO\\CN\\SV-A204.dat"));
             string file = Path.Combine(Path.GetTempPath(), "motor-" + Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllLines(file, new[] { "P0250 MotorRatedCurrent 3.25" });
+            File.WriteAllLines(file, new[] { "P0250 MotorRatedCurrent 3.25", "P0500 GearNumerator 70000" });
             using (DriveLink link = new DriveLink(false))
             using (ServoDriveEN.frmMotorParameters frm = new ServoDriveEN.frmMotorParameters())
             {
@@ -279,7 +279,7 @@ namespace Tests
                 UI.FileAnswer = file;
                 UI.Call(frm, "btnOpenTxtFile_Click");
                 DataGridView grid = UI.Get<DataGridView>(frm, "dgvSysParam");
-                Assert.True(UI.Until(() => grid.Rows.Count == 1), UI.TakeMessages());
+                Assert.True(UI.Until(() => grid.Rows.Count == 2), UI.TakeMessages());
                 grid.Rows[0].Cells["Select"].Value = true;
                 UI.Call(frm, "btnWriteParameters_Click");
                 Assert.True(UI.Until(() => link.Drive[0x0232] == 325), UI.TakeMessages() + link.Drive[0x0232]);
@@ -287,6 +287,10 @@ namespace Tests
                 grid.EndEdit();
                 UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditWrite"].Index, 0));
                 Assert.True(UI.Until(() => link.Drive[0x0232] == 450), UI.TakeMessages() + link.Drive[0x0232]);
+                GlobalVar.bFirstHData32 = false;                                   // a 32-bit row, low word first as the drive asks
+                UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditWrite"].Index, 1));
+                Assert.True(UI.Until(() => link.Drive[0x0501] == 1), UI.TakeMessages());
+                Assert.Equal(70000 & 0xFFFF, link.Drive[0x0500]);
                 frm.Close();
             }
         }

@@ -370,8 +370,8 @@ namespace ServoDriveEN
                                         {
                                             uint iData = Convert.ToUInt32(dShowValue * (1 / xs));
                                             ushort[] iValue = new ushort[2];
-                                            iValue[0] = (ushort)(iData >> 16);
-                                            iValue[1] = (ushort)(iData & 0xFFFF);
+                                            iValue[0] = GlobalVar.bFirstHData32 ? (ushort)(iData >> 16) : (ushort)(iData & 0xFFFF);
+                                            iValue[1] = GlobalVar.bFirstHData32 ? (ushort)(iData & 0xFFFF) : (ushort)(iData >> 16);
                                             if (ModbusCom.ModbusCtrl.Instance.WriteDataRegisters(addr, iValue))
                                             {
                                                 this.Invoke(new Action(() =>
@@ -399,8 +399,8 @@ namespace ServoDriveEN
                                         {
                                             UInt32 iData = (UInt32)Convert.ToInt32(dShowValue * (1 / xs));
                                             ushort[] iValue = new ushort[2];
-                                            iValue[0] = (ushort)(iData >> 16);
-                                            iValue[1] = (ushort)(iData & 0xFFFF);
+                                            iValue[0] = GlobalVar.bFirstHData32 ? (ushort)(iData >> 16) : (ushort)(iData & 0xFFFF);
+                                            iValue[1] = GlobalVar.bFirstHData32 ? (ushort)(iData & 0xFFFF) : (ushort)(iData >> 16);
                                             if (ModbusCom.ModbusCtrl.Instance.WriteDataRegisters(addr, iValue))
                                             {
                                                 this.Invoke(new Action(() =>
