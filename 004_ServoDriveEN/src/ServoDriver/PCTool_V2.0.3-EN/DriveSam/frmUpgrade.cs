@@ -682,6 +682,8 @@ namespace ServoDriveEN
         /// </summary>
         private void ConnectThreadMethed()
         {
+            try
+            {
             while( bThresdRun )
             {
                 if( bStartSend )
@@ -709,6 +711,11 @@ namespace ServoDriveEN
                 {
                     bThresdRun = false;
                 }
+            }
+            }
+            catch
+            {
+                bThresdRun = false;
             }
         }
 
@@ -891,6 +898,13 @@ namespace ServoDriveEN
         {
             GlobalVar.bUpgrade = false;
             EventsFuns.GetBoodLoadDataEvent -= OnGetBoodLoadDataEvent;
+
+            bStartSend = false;
+            bThresdRun = false;
+            updateLostTime.Enabled = false;
+            DataTimeoutTimer.Enabled = false;
+            updateLostTime.Elapsed -= UpdateLostTimeFunOnTimer;
+            DataTimeoutTimer.Elapsed -= TimeoutFunOnTimer;
 
             if( bConnect )
             {
