@@ -37,24 +37,24 @@ namespace ServoDriveEN
             {
                 txtDataA324.Text = "1.0";
             }
-            double dValue1 = Convert.ToDouble(txtDataA322.Text.Trim());
-            if (dValue1 < 0.1 || dValue1 > 5)
+            double dValue1;
+            if (!double.TryParse(txtDataA322.Text.Trim(), out dValue1) || dValue1 < 0.1 || dValue1 > 5)
             {
                 MessageBox.Show("MPPT adjustment step time value exceeds the range (0.1~5.0s), please re-enter!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA322.SelectAll();
                 txtDataA322.Focus();
                 return;
             }
-            double dValue2 = Convert.ToDouble(txtDataA323.Text.Trim());
-            if (dValue2 < 80 || dValue2 > 100)
+            double dValue2;
+            if (!double.TryParse(txtDataA323.Text.Trim(), out dValue2) || dValue2 < 80 || dValue2 > 100)
             {
                 MessageBox.Show("MPPT regulation maximum voltage value exceeds the range (80.0~100.0%), please re-enter!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA323.SelectAll();
                 txtDataA323.Focus();
                 return;
             }
-            double dValue3 = Convert.ToDouble(txtDataA324.Text.Trim());
-            if (dValue3 < 1 || dValue3 > 50)
+            double dValue3;
+            if (!double.TryParse(txtDataA324.Text.Trim(), out dValue3) || dValue3 < 1 || dValue3 > 50)
             {
                 MessageBox.Show("MPPT step adjustment voltage value exceeds the range (1.0~50.0V), please re-enter!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA324.SelectAll();
