@@ -396,6 +396,13 @@ namespace ServoDriveEN
                                 MyChart.Series[2].Points.DataBindXY(listTimes, iListCha3);
                             }
                             break;
+                        case 3:
+                        case 4:
+                            if (channelInfo1.iNo >= 0)
+                            {
+                                MyChart.Series[0].Points.DataBindXY(listTimes, iListCha1);
+                            }
+                            break;
                     }
                 }));
             }
