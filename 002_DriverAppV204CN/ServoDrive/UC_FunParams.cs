@@ -153,7 +153,7 @@ namespace ServoDrive
                         cmb.Focus();
                         return;
                     }
-                    uDatas[i] = (ushort)Math.Max(0, cmb.SelectedIndex);
+                    uDatas[i] = (ushort)cmb.SelectedIndex;
                     continue;
                 }
                 if (!double.TryParse(inputs[i].Text.Trim(), out value) || value < items[i].Min || value > items[i].Max)
