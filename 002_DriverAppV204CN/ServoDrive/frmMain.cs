@@ -1490,7 +1490,7 @@ namespace ServoDrive
         {
             try
             {
-                if (Type.GetType("Mono.Runtime") != null) //Mono打不开文档（mono/mono#19836）：交给桌面的打开程序
+                if (Type.GetType("Mono.Runtime") != null) //Mono打不开文档：交给桌面的打开程序
                     System.Diagnostics.Process.Start("xdg-open", "\"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "HelpCn.pdf") + "\"");
                 else
                     System.Diagnostics.Process.Start(AppDomain.CurrentDomain.BaseDirectory + "\\Help\\HelpCn.pdf");
