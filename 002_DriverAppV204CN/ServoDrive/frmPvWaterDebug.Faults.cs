@@ -74,18 +74,6 @@ namespace ServoDrive
             }
         }
 
-        private static double ToDoubleOrMax(string s)
-        {
-            double d;
-            return double.TryParse(s, out d) ? d : double.MaxValue;
-        }
-
-        private static int ToInt32OrMax(string s)
-        {
-            int i;
-            return int.TryParse(s, out i) ? i : int.MaxValue;
-        }
-
         /// <summary>
         /// 故障诊断参数(A300-A305)-设置
         /// </summary>
@@ -118,40 +106,40 @@ namespace ServoDrive
             {
                 txtDataA304.Text = "100.0";
             }
-            double dDataA300 = ToDoubleOrMax(txtDataA300.Text.Trim());
-            if (dDataA300 < 200 || dDataA300 > 800)
+            double dDataA300;
+            if (!double.TryParse(txtDataA300.Text.Trim(), out dDataA300) || dDataA300 < 200 || dDataA300 > 800)
             {
                 MessageBox.Show("光伏系统启动电压值超出范围(200.0~800.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA300.SelectAll();
                 txtDataA300.Focus();
                 return;
             }
-            int iDataA301 = ToInt32OrMax(txtDataA301.Text.Trim());
-            if (iDataA301 > 100)
+            int iDataA301;
+            if (!int.TryParse(txtDataA301.Text.Trim(), out iDataA301) || iDataA301 > 100)
             {
                 MessageBox.Show("光伏启动延时时间值超出范围(0~100s)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA301.SelectAll();
                 txtDataA301.Focus();
                 return;
             }
-            double dDataA302 = ToDoubleOrMax(txtDataA302.Text.Trim());
-            if (dDataA302 < 100 || dDataA302 > 600)
+            double dDataA302;
+            if (!double.TryParse(txtDataA302.Text.Trim(), out dDataA302) || dDataA302 < 100 || dDataA302 > 600)
             {
                 MessageBox.Show("光伏系统停机电压值超出范围(100.0~600.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA302.SelectAll();
                 txtDataA302.Focus();
                 return;
             }
-            double dDataA303 = ToDoubleOrMax(txtDataA303.Text.Trim());
-            if (dDataA303 < 100 || dDataA303 > 800)
+            double dDataA303;
+            if (!double.TryParse(txtDataA303.Text.Trim(), out dDataA303) || dDataA303 < 100 || dDataA303 > 800)
             {
                 MessageBox.Show("光伏过压电压值超出范围(100.0~800.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA303.SelectAll();
                 txtDataA303.Focus();
                 return;
             }
-            double dDataA304 = ToDoubleOrMax(txtDataA304.Text.Trim());
-            if (dDataA304 < 100 || dDataA304 > 800)
+            double dDataA304;
+            if (!double.TryParse(txtDataA304.Text.Trim(), out dDataA304) || dDataA304 < 100 || dDataA304 > 800)
             {
                 MessageBox.Show("光伏过压恢复电压值超出范围(100.0~800.0V)，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 txtDataA304.SelectAll();
