@@ -216,9 +216,9 @@ namespace ServoDriveEN
             {
                 MyLog.WriteToLogList("Read incremental address data resulted in an exception：" + ex.ToString());
 
+                bSingleSampRecvData = false;
                 if (this.IsDisposed || !this.IsHandleCreated)
                 {
-                    bSingleSampRecvData = false;
                     return;
                 }
 
@@ -229,7 +229,6 @@ namespace ServoDriveEN
                     this.panel_TriggerWaiting.Visible = false; //等待触发
                 }));
 
-                bSingleSampRecvData = false;
                 this.EnabledControls(true, 0);
             }
         }
