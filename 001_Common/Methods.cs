@@ -25,7 +25,7 @@ namespace Common
                         throw new Exception("setValue is invalid. ");
                     var width = index < 4 ? 4 : index + 1;
                     var chars = Convert.ToString(value, toBase).PadLeft(width, '0').ToCharArray();
-                    chars[width - 1 - index] = Convert.ToString(setValue, toBase)[0];
+                    chars[chars.Length - 1 - index] = Convert.ToString(setValue, toBase)[0];
                     return Convert.ToInt32(string.Concat(chars), toBase);
 
                 default:

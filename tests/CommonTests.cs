@@ -56,6 +56,7 @@ namespace Tests
         {
             Assert.Equal(0x2475, Methods.SetNumberOfBit(0x2875, 2, 4, 16));
             Assert.Equal(0b1101, Methods.SetNumberOfBit(0b1001, 2, 1, 2));
+            Assert.Equal(0b11111110, Methods.SetNumberOfBit(0b11111111, 0, 0, 2));
             Assert.Throws<NotSupportedException>(() => Methods.SetNumberOfBit(10, 0, 1, 10));
             Assert.Equal(8u, Methods.GetNumberBit(2875, 2, 10));
             Assert.Equal(0xAu, Methods.GetNumberBit(0xA5, 1, 16));
