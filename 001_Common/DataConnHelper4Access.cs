@@ -267,13 +267,11 @@ namespace Common
                         comm.Parameters.Clear();
                         comm.CommandText = sqlStr;
                         comm.CommandType = CommandType.Text;
-                        using (Transaction = Connection.BeginTransaction())
-                        {
-                            comm.Transaction = Transaction;
-                            comm.ExecuteNonQuery();
-                            Transaction.Commit();
-                            return true;
-                        }
+                        Transaction = Connection.BeginTransaction();
+                        comm.Transaction = Transaction;
+                        comm.ExecuteNonQuery();
+                        Transaction.Commit();
+                        return true;
                     }
                     catch (Exception e)
                     {
@@ -317,7 +315,8 @@ namespace Common
                         command.Transaction = trans;
                         foreach (var sql in sqlCommands)
                         {
-                            if (this.ExecuteNonQuery(sql) == 0)
+                            command.CommandText = sql;
+                            if (command.ExecuteNonQuery() == 0)
                             {
                                 trans.Rollback();
                                 return false;
