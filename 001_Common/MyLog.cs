@@ -88,16 +88,22 @@ namespace Common
                 tLog.Start();
                 return;
             }
-            using (StreamWriter sw = new StreamWriter(fileName, true))
+            try
             {
-                for (; nLenth > 0; nLenth--)
+                using (StreamWriter sw = new StreamWriter(fileName, true))
                 {
-                    sw.WriteLine(logList.Take());
+                    for (; nLenth > 0; nLenth--)
+                    {
+                        sw.WriteLine(logList.Take());
+                    }
+                    sw.Flush();
+                    sw.Dispose();
                 }
-                sw.Flush();
-                sw.Dispose();
             }
-            tLog.Start();
+            finally
+            {
+                tLog.Start();
+            }
         }
 
         /// <summary>

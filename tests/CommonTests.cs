@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Numerics;
@@ -87,6 +88,22 @@ namespace Tests
             Assert.Matches("^[0-9A-Fa-f]{16,}$", hex);
             Assert.Equal("1430 admin", DESEncrypt.Decrypt(hex, "12345678"));
             Assert.NotEqual("1430 admin", DESEncrypt.Decrypt(hex, "87654321"));
+        }
+
+        [Fact]
+        public void Log_GoesOnWritingAfterTheFileWasLocked()
+        {
+            MyLog.OpenOrCreateFile();
+            string file = "Log/" + DateTime.Now.ToLongDateString() + "_Log.txt", run = Guid.NewGuid().ToString("N");
+            using (new FileStream(file, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None))   // another program holds the log
+            {
+                MyLog.WriteToLogList("while locked " + run);
+                System.Threading.Thread.Sleep(500);
+            }
+            MyLog.WriteToLogList("after the lock " + run);
+            Func<string> text = () => { using (var r = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) return r.ReadToEnd(); };
+            Assert.True(UI.Until(() => text().Contains("after the lock " + run)));
+            Assert.Contains("while locked " + run, text());
         }
     }
 }
