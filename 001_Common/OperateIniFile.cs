@@ -47,7 +47,7 @@ namespace Common
             if (File.Exists(iniFilePath))
             {
                 StringBuilder temp = new StringBuilder(1024);
-                GetPrivateProfileString(Section, Key, NoText, temp, 1024, iniFilePath);
+                GetPrivateProfileString(Section, Key, NoText, temp, 1024, Path.GetFullPath(iniFilePath));
                 return temp.ToString();
             }
             else
@@ -68,7 +68,7 @@ namespace Common
         {
             if (File.Exists(iniFilePath))
             {
-                long result = WritePrivateProfileString(Section, Key, Value, iniFilePath);
+                long result = WritePrivateProfileString(Section, Key, Value, Path.GetFullPath(iniFilePath));
                 if (result == 0)
                 {
                     return false;
