@@ -270,7 +270,7 @@ namespace Tests
         {
             Assert.True(UI.LoadDevice("DATA\\SERVO\\CN\\SV-A204.dat"));
             string file = Path.Combine(Path.GetTempPath(), "motor-" + Guid.NewGuid().ToString("N") + ".txt");
-            File.WriteAllLines(file, new[] { "P0250 MotorRatedCurrent 3.25", "P0500 GearNumerator 70000" });
+            File.WriteAllLines(file, new[] { "P0250 MotorRatedCurrent 3.25", "P0500 GearNumerator 70000", "P0100 SoftwareVersion 99" });
             using (DriveLink link = new DriveLink(false))
             using (ServoDriveEN.frmMotorParameters frm = new ServoDriveEN.frmMotorParameters())
             {
@@ -279,10 +279,14 @@ namespace Tests
                 UI.FileAnswer = file;
                 UI.Call(frm, "btnOpenTxtFile_Click");
                 DataGridView grid = UI.Get<DataGridView>(frm, "dgvSysParam");
-                Assert.True(UI.Until(() => grid.Rows.Count == 2), UI.TakeMessages());
+                Assert.True(UI.Until(() => grid.Rows.Count == 3), UI.TakeMessages());
                 grid.Rows[0].Cells["Select"].Value = true;
+                grid.Rows[2].Cells["Select"].Value = true;                          // read only: left out of the write
+                UI.TakeMessages();
                 UI.Call(frm, "btnWriteParameters_Click");
                 Assert.True(UI.Until(() => link.Drive[0x0232] == 325), UI.TakeMessages() + link.Drive[0x0232]);
+                Assert.True(UI.Until(() => UI.Messages.Count > 0));
+                Assert.Equal("Write parameters finished![count:1]", UI.TakeMessages());
                 UI.EditCell(frm, grid, 0, 3).Text = "4.5";                         // typed by hand
                 grid.EndEdit();
                 UI.Call(frm, "dgvSysParam_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["BtnEditWrite"].Index, 0));

@@ -1091,6 +1091,7 @@ namespace ServoDrive
                     model.Maxmum = dgvSysParam.Rows[i].Cells["Max"].Value.ToString();
                     model.DataType = dgvSysParam.Rows[i].Cells["DataType"].Value.ToString();
                     model.Coefficient = Single.Parse(dgvSysParam.Rows[i].Cells["Coefficient"].Value.ToString());
+                    model.WriteFlag = Convert.ToInt32(dgvSysParam.Rows[i].Cells["WriteFlag"].Value.ToString());
                     listOlParameters.Add(model);
                     if (type == 0)
                         this.dgvSysParam.Rows[i].Cells["CurValue"].Value = "";
@@ -1107,6 +1108,7 @@ namespace ServoDrive
                     model.Maxmum = dgvSysParam.Rows[i].Cells["Max"].Value.ToString();
                     model.DataType = dgvSysParam.Rows[i].Cells["DataType"].Value.ToString();
                     model.Coefficient = Single.Parse(dgvSysParam.Rows[i].Cells["Coefficient"].Value.ToString());
+                    model.WriteFlag = Convert.ToInt32(dgvSysParam.Rows[i].Cells["WriteFlag"].Value.ToString());
                     listOlParameters.Add(model);
                     if (type == 0)
                         this.dgvSysParam.Rows[i].Cells["CurValue"].Value = "";
@@ -1149,7 +1151,7 @@ namespace ServoDrive
                 MessageBox.Show("连续波形采集期间不能进行电机参数读写操作！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            List<OlParameters> listOlParameters = GetSelectOlParameters(1, false);
+            List<OlParameters> listOlParameters = GetSelectOlParameters(1, false).FindAll(p => p.WriteFlag != 1);//只读参数不写入
             if (listOlParameters.Count > 0)
             {
                 this.WriteParams(listOlParameters);

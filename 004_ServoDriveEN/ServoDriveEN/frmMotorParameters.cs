@@ -1138,6 +1138,7 @@ namespace ServoDriveEN
                     Szdy.Maxmum = dgvSysParam.Rows[i].Cells["Max"].Value.ToString();
                     Szdy.DataType = dgvSysParam.Rows[i].Cells["DataType"].Value.ToString();
                     Szdy.Coefficient = float.Parse(dgvSysParam.Rows[i].Cells["Coefficient"].Value.ToString());
+                    Szdy.WriteFlag = Convert.ToInt32(dgvSysParam.Rows[i].Cells["WriteFlag"].Value.ToString());
                     listOlParameters.Add(Szdy);
                     if (type == 0)
                     {
@@ -1158,6 +1159,7 @@ namespace ServoDriveEN
                         Szdy.Maxmum = dgvSysParam.Rows[i].Cells["Max"].Value.ToString();
                         Szdy.DataType = dgvSysParam.Rows[i].Cells["DataType"].Value.ToString();
                         Szdy.Coefficient = float.Parse(dgvSysParam.Rows[i].Cells["Coefficient"].Value.ToString());
+                        Szdy.WriteFlag = Convert.ToInt32(dgvSysParam.Rows[i].Cells["WriteFlag"].Value.ToString());
                         listOlParameters.Add(Szdy);
                         if (type == 0)
                         {
@@ -1204,7 +1206,7 @@ namespace ServoDriveEN
                     MessageBox.Show("Motor parameter read/write operations cannot be performed during continuous waveform acquisition！", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                List<OlParameters> listOlParameters = GetSelectOlParameters(1, false);
+                List<OlParameters> listOlParameters = GetSelectOlParameters(1, false).FindAll(p => p.WriteFlag != 1); //read-only parameters are not written
                 if (listOlParameters.Count > 0)
                 {
                     WriteParams(listOlParameters);
